@@ -14,5 +14,4 @@ public partial class Boss_SkillTable_Script : MonoBehaviour
         Skill_Instantiate_Serve.GetComponent<Boss_SkillPrefab_Script>().Target_Trans = Skill_Instantiate.transform;
     }
 
-    public delegate void SkillEvent();
 }

@@ -94,7 +94,7 @@ public class SceneSupport_Auto : MonoBehaviour {
 	{
 		switch (Enum_Stage) {
 		case _Stage.Stage_0:
-			Player_Obj.transform.GetChild (0).GetComponent<Entire_AutoLook> ().Enum_Look = _Look.Fix;
+			Player_Obj.transform.GetChild (0).GetComponent<Entire_AutoLook> ().Enum_Look = _Look.Fixed;
 
 			Etc_Obj_Array = new GameObject[1];
 			Etc_Obj_Array [0] = Instantiate( Etc_Prefab_Array [0], new Vector3 ( 0f, 0f, 0f) , Quaternion.Euler( 0f, 0f, 0f) ) as GameObject;

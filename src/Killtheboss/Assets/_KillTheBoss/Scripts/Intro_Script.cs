@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using SimpleJSON;
 #if UNITY_EDITOR 
 using UnityEditor;
 #endif

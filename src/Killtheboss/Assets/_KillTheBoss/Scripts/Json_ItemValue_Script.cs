@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using SimpleJSON;
 using JsonFx.Json;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using SimpleJSON;
 using JsonFx.Json;
 
 public class Json_Mechanism_Script : MonoBehaviour

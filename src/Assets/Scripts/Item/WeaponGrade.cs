@@ -1,0 +1,4 @@
+public enum WeaponGrade
+{
+    Common = 0, Rare = 1, Unique = 2, Legendary = 3, Etc = 4
+}

@@ -1,0 +1,4 @@
+public enum WeaponSort
+{
+    Sword, Spear, Ax
+}

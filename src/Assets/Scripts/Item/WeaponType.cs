@@ -1,0 +1,4 @@
+public enum WeaponType
+{
+    Sword, Shield, Armor, Materials, Etc
+}

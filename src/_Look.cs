@@ -1,0 +1,4 @@
+public enum _Look
+{
+    Trace, Fixed
+}

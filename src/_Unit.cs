@@ -1,0 +1,4 @@
+public enum _Unit
+{
+    Player, Boss, Monster, Etc_Ene
+}
