@@ -109,6 +109,11 @@ namespace UnityEngine
             if (value == null) return true;
             if (value is Object o) { if (map.TryGetValue(o, out Object m)) copied = m; return true; }
             if (type.IsValueType || value is string) return true;
+            if (value is Events.UnityEventBase ev)
+            {
+                copied = ev.Copy(t => t is Object to && map.TryGetValue(to, out Object mt) ? mt : t);
+                return true;
+            }
             if (value is Array a)
             {
                 Array na = Array.CreateInstance(a.GetType().GetElementType(), a.Length);

@@ -1,5 +1,6 @@
 // Stand-in for Unity's UI (UnityEngine.UI) and events (UnityEngine.Events): components that hold the
-// values the game gives them; a Button's onClick is invoked by the host (a test's click).
+// values the game gives them; a Button's onClick is invoked by the host (a test's click). Listeners are
+// copied by Instantiate, as a prefab's Inspector listeners are.
 using System;
 using System.Collections.Generic;
 
@@ -11,6 +12,18 @@ namespace UnityEngine.Events
     {
         protected readonly List<UnityAction> listeners = new List<UnityAction>();
         public void RemoveAllListeners() { listeners.Clear(); }
+
+        // Instantiate copies the listeners (as the Inspector's persistent ones), pointed at the copied objects.
+        internal UnityEventBase Copy(Func<object, object> map)
+        {
+            var copy = (UnityEventBase)Activator.CreateInstance(GetType());
+            foreach (UnityAction a in listeners)
+            {
+                object target = a.Target == null ? null : map(a.Target);
+                copy.listeners.Add(target == a.Target ? a : (UnityAction)Delegate.CreateDelegate(typeof(UnityAction), target, a.Method));
+            }
+            return copy;
+        }
     }
 
     public class UnityEvent : UnityEventBase
@@ -44,7 +57,7 @@ namespace UnityEngine.UI
     public class Button : Behaviour
     {
         public class ButtonClickedEvent : UnityEvent { }
-        [NonSerialized] public ButtonClickedEvent onClick = new ButtonClickedEvent();
+        public ButtonClickedEvent onClick = new ButtonClickedEvent();
     }
 
     public class Shadow : Behaviour
