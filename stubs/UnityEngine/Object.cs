@@ -95,7 +95,7 @@ namespace UnityEngine
                 bool engine_type = t.Assembly == typeof(Object).Assembly;
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (f.IsNotSerialized || f.IsInitOnly) continue;
+                    if ((f.Attributes & FieldAttributes.NotSerialized) != 0 || f.IsInitOnly) continue;
                     if (!engine_type && !f.IsPublic) continue;
                     object value = f.GetValue(from);
                     if (Copy_Value(value, f.FieldType, map, engine, out object copied)) f.SetValue(to, copied);
