@@ -30,7 +30,7 @@ public class Intro_Tests : Game_Test
     /// <summary>The intro scene: its door, the four setting buttons, the app name, the Yes/No popup and the user-code notice.</summary>
     static Intro_Script Make_Intro()
     {
-        Door_Script door = Make_Door();
+        Door_Script door = Scene_Door();
         var intro = Make("Intro", null, typeof(AudioSource), typeof(Intro_Script)).GetComponent<Intro_Script>();
         intro.Door_Script = door;
         intro.LanguageButton_Sprite = Sprites(2);
@@ -54,6 +54,14 @@ public class Intro_Tests : Game_Test
         return intro;
     }
 
+    /// <summary>The door of a scene reached through a door: as Make_Door, but Door_Bool stays as the last scene left it.</summary>
+    static Door_Script Scene_Door()
+    {
+        GameObject door = Make("Door", null, typeof(CanvasGroup), typeof(Animator), typeof(AudioSource), typeof(Door_Script));
+        door.GetComponent<Door_Script>().Loading_Text = Add<Text>("Loading_Text", door.transform);
+        return door.GetComponent<Door_Script>();
+    }
+
     static Sprite[] Sprites(int n)
     {
         var sprites = new Sprite[n];
@@ -67,6 +75,7 @@ public class Intro_Tests : Game_Test
         Intro_Script.Static_Speed_Float = 1f;
         Intro_Script.Static_Volume_Int = 1;
         Intro_Script.Static_BGM_Bool = true;
+        PlayerPrefs.SetInt("KillTheBoss_VolumeInt", 1); // as saved before
         Intro_Script intro = Make_Intro();
         Assert.Same(intro.LanguageButton_Sprite[1], intro.LanguageButton_Image.sprite);
         Assert.Same(intro.AppName_Sprtie[0], intro.AppName_Image.sprite);
@@ -100,6 +109,21 @@ public class Intro_Tests : Game_Test
         Assert.Same(intro.BGMButton_Sprite[0], intro.BGMButton_Image.sprite);
         Assert.Equal((false, "false"), (Intro_Script.Static_BGM_Bool, PlayerPrefs.GetString("KillTheBoss_BGM_String")));
         Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void Intro_start_shows_saved_settings_and_mutes_the_BGM_with_the_volume()
+    {
+        Intro_Script.Static_Speed_Float = 1.25f;
+        Intro_Script.Static_Volume_Int = 0;
+        Intro_Script.Static_BGM_Bool = true;
+        Door_Script.Door_Bool = true; // left over from the door that brought us here
+        Intro_Script intro = Make_Intro();
+        Assert.Same(intro.SpeedButton_Sprite[1], intro.SpeedButton_Image.sprite);
+        Assert.Same(intro.VolumeButton_Sprite[0], intro.VolumeButton_Image.sprite);
+        Assert.Same(intro.BGMButton_Sprite[0], intro.BGMButton_Image.sprite);
+        Assert.Equal((0f, false, "false"), (AudioListener.volume, Intro_Script.Static_BGM_Bool, PlayerPrefs.GetString("KillTheBoss_BGM_String")));
+        Assert.False(Door_Script.Door_Bool);
     }
 
     [Fact]
@@ -162,7 +186,7 @@ public class Intro_Tests : Game_Test
         Assert.True(door.gameObject.activeSelf);
         Assert.True(door.GetComponent<Animator>().GetBool("Close_The_Door"));
         string tip = door.Loading_Text.text;
-        Assert.Contains(tip, Enumerable_Loading());
+        Assert.Contains(tip, Loading_Tips());
         door.Door_Close_Method("KillTheBoss_Store"); // one close at a time
         Assert.Equal("KillTheBoss_Main", door.Next_Scene);
 
@@ -170,9 +194,8 @@ public class Intro_Tests : Game_Test
         Assert.Equal("KillTheBoss_Main", SceneManager.GetActiveScene().name);
         Assert.True(door == null);
 
-        GameObject next = Make("Door", null, typeof(CanvasGroup), typeof(Animator), typeof(AudioSource), typeof(Door_Script));
-        Door_Script open = next.GetComponent<Door_Script>();
-        open.Loading_Text = Add<Text>("Loading_Text", next.transform);
+        Door_Script open = Scene_Door();
+        GameObject next = open.gameObject;
         open.Door_Open_Method();
         Assert.True(next.activeSelf);
         Assert.Equal(tip, open.Loading_Text.text);
@@ -183,7 +206,7 @@ public class Intro_Tests : Game_Test
         Assert.Empty(Host.Errors);
     }
 
-    static List<string> Enumerable_Loading()
+    static List<string> Loading_Tips()
     {
         var tips = new List<string>();
         for (int i = 0; i < 50; i++) tips.Add(Json_Translation_Script.Translation_Loading(i));
