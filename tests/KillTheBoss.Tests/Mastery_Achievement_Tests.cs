@@ -448,6 +448,10 @@ public class Mastery_Achievement_Tests : Game_Test
         Assert.Equal(0f, daily.Gauge_Image.fillAmount);
         Assert.False(daily.Receive_Btn.enabled);
         Assert.Same(m.Achiev_Trophy[0], daily.Achiev_Trophy[2].sprite);
+
+        DateTime start = DateTime.Now;                         // the countdown ticks each second
+        Host.Run(120f, 1f);
+        Assert.Contains(m.Achiev_Time_Text.text, new[] { Countdown(start.AddSeconds(120)), Countdown(start.AddSeconds(119)), Countdown(DateTime.Now.AddSeconds(120)) });
         Assert.Empty(Host.Errors);
     }
 
