@@ -1,0 +1,192 @@
+// Inventory and smelting (J21-J28): the scene "KillTheBoss_Inventory" built as Unity would load it, the slot and
+// item prefabs registered, the save seeded; then the buttons clicked as a player would.
+using System;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+
+public class Inventory_Tests : Game_Test
+{
+    Inventory inv;
+    ItemDetail detail;
+    Profile_Panel profile;
+
+    #region Scene
+    // The save of a new game, then the test's own; the scene's Starts run: profile, item detail, bag.
+    void Open(Action seed = null)
+    {
+        Profile_Panel.Init_Game();
+        PlayReward.RecentPlay_Result = true;
+        seed?.Invoke();
+        SceneManager.LoadScene("KillTheBoss_Inventory");
+        Register_Items();
+        Transform canvas = new GameObject("Canvas").transform;
+
+        GameObject p = Make("Profile_Panel", canvas, typeof(AudioSource), typeof(Profile_Panel));
+        profile = p.GetComponent<Profile_Panel>();
+        profile.Text_Prefab = UI("Text_Prefab", p.transform, typeof(Text), typeof(Outline));
+        profile.Profile_Circle_Sprite = new Sprite[2];
+        Wire(profile);
+
+        GameObject d = Make("ItemDetail", canvas, typeof(ItemDetail));
+        GameObject i = Make("BaseInven_Panel", canvas, typeof(AudioSource), typeof(Inventory));
+        detail = d.GetComponent<ItemDetail>();
+        detail.BaseInven_Panel = i;
+        detail.Hamer_Prefab = Host.Prefab("Hamer");
+        detail.Hamer_Prefab.AddComponent(typeof(RectTransform));
+        detail.Hamer_Prefab.AddComponent<Image>();
+        Wire(detail);
+
+        inv = i.GetComponent<Inventory>();
+        inv.slotPrefab_Base = Slot_Prefab("Slot_Base");
+        inv.slotPrefab_Serve = Slot_Prefab("Slot_Serve");
+        inv.Item_Create = Add<Item_Create>("Item_Create", canvas);
+        inv.Profile_Obj = p;
+        inv.Door_Script = Make_Door();
+        inv.Smelt_Slot = UI("Smelt_Slot", i.transform, typeof(Smelt_Slot));
+        UI("ItemImage", inv.Smelt_Slot.transform, typeof(Image));
+        UI("ItemValue", inv.Smelt_Slot.transform, typeof(Text));
+        for (int k = 2; k < 10; k++) UI("Part", inv.Smelt_Slot.transform);
+        GameObject refund = UI("Refund", inv.Smelt_Slot.transform);
+        UI("Icon", refund.transform, typeof(Image));
+        UI("Refund_Text", refund.transform, typeof(Text)).SetActive(false);
+        Wire(inv);
+        foreach (GameObject popup in new[] { inv.Popup_Obj, inv.YesNo_Popup, inv.Notice_Popup, inv.Smelt_Result_Popup }) popup.SetActive(false);
+
+        p.Activate(); d.Activate(); i.Activate();
+        Host.Frame();
+    }
+
+    // Item prefabs as the game loads them: Play_Resources/Item_Prefab/<n>_<Type>_Item/<Type>-No_k.
+    static void Register_Items()
+    {
+        string[] types = { "Sword", "Shield", "Armor", "Materials" };
+        WeaponSort S = WeaponSort.Sword, P = WeaponSort.Spear, A = WeaponSort.Ax;
+        WeaponSort[] sword_sorts = { S, S, S, S, A, P, P, P, S, S, A, P };
+        for (int t = 0; t < 4; t++)
+            for (int k = 1; k <= (t == 3 ? 31 : 12); k++)
+            {
+                string path = "Play_Resources/Item_Prefab/" + (t + 1) + "_" + types[t] + "_Item/" + types[t] + "-No_" + k;
+                Item item = Host.Prefab(types[t] + "-No_" + k).AddComponent<Item>();
+                item.Type = (WeaponType)t;
+                item.Name = (WeaponName)(k - 1);
+                item.Sort = t == 0 ? sword_sorts[k - 1] : S;
+                item.spriteNeutral = Resources.Load<Sprite>(path);
+                Host.Register_Prefab(path, item.gameObject);
+            }
+    }
+
+    // A slot prefab: Image, Inven_Slot, Button (onClick: select, detail), children number, "ItemImage", value text.
+    static GameObject Slot_Prefab(string name)
+    {
+        GameObject prefab = Host.Prefab(name);
+        prefab.AddComponent(typeof(RectTransform));
+        prefab.AddComponent<Image>();
+        Inven_Slot slot = prefab.AddComponent<Inven_Slot>();
+        Button button = prefab.AddComponent<Button>();
+        slot.Slot_Num = UI("Slot_Num", prefab.transform, typeof(Text)).GetComponent<Text>();
+        slot.Item_Image = UI("ItemImage", prefab.transform, typeof(Image));
+        slot.Slot_Element_Text = UI("Slot_Element", prefab.transform, typeof(Text), typeof(Outline)).GetComponent<Text>();
+        slot.Slot_Element_Outline = slot.Slot_Element_Text.GetComponent<Outline>();
+        button.onClick.AddListener(slot.SlotSelect_Button);
+        button.onClick.AddListener(slot.SlotDetail_Button);
+        return prefab;
+    }
+
+    static GameObject UI(string name, Transform parent, params Type[] components)
+    {
+        var go = new GameObject(name);
+        go.AddComponent(typeof(RectTransform));
+        go.transform.SetParent(parent);
+        foreach (Type t in components) go.AddComponent(t);
+        return go;
+    }
+
+    // The Inspector fields still empty: a UI object for each (a panel has a label child 0 and a button child 1).
+    static void Wire(MonoBehaviour mb)
+    {
+        foreach (FieldInfo f in mb.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
+        {
+            object v = f.GetValue(mb);
+            Type t = f.FieldType;
+            if (t == typeof(Sprite[])) { Sprite[] a = (Sprite[])v; for (int k = 0; k < a.Length; k++) a[k] = Resources.Load<Sprite>(f.Name + k); }
+            else if (v != null && !v.Equals(null)) continue;
+            else if (t == typeof(Sprite) || t == typeof(AudioClip)) f.SetValue(mb, t == typeof(Sprite) ? (UnityEngine.Object)Resources.Load<Sprite>(f.Name) : Resources.Load<AudioClip>(f.Name));
+            else if (t == typeof(GameObject))
+            {
+                GameObject go = UI(f.Name, mb.transform, typeof(Image), typeof(Button));
+                UI("Label", go.transform, typeof(Text));
+                UI("Button", go.transform, typeof(Image), typeof(Button));
+                f.SetValue(mb, go);
+            }
+            else if (typeof(Component).IsAssignableFrom(t) && t.Assembly == typeof(Text).Assembly)
+                f.SetValue(mb, UI(f.Name, mb.transform).AddComponent(t));
+        }
+    }
+    #endregion Scene
+
+    #region Save
+    static void Bag(string type, string content, int slots)
+    {
+        PlayerPrefs.SetString("content_" + type, content);
+        PlayerPrefs.SetInt("slots_" + type, slots);
+        PlayerPrefs.SetInt("emptySlots_" + type, slots - content.Split(';').Length + 1);
+    }
+
+    static void Purse(int gold, int dia)
+    {
+        PlayerPrefs.SetInt("KillTheBoss_Gold", gold);
+        PlayerPrefs.SetInt("KillTheBoss_GAIN_CumulativeGOLD", gold);
+        PlayerPrefs.SetInt("KillTheBoss_Dia", dia);
+        PlayerPrefs.SetInt("KillTheBoss_GAIN_CumulativeDIA", dia);
+    }
+
+    Inven_Slot Slot(int k) { return inv.allSlots_Base[k].GetComponent<Inven_Slot>(); }
+    static Inven_Slot Slot(System.Collections.Generic.List<GameObject> row, int k) { return row[k].GetComponent<Inven_Slot>(); }
+    void Click(int k) { inv.allSlots_Base[k].GetComponent<Button>().onClick.Invoke(); }
+    void Yes() { inv.YesNo_Popup.transform.GetChild(1).GetComponent<Button>().onClick.Invoke(); }
+    static bool Marked(Inven_Slot s) { return s.Item_Image.GetComponent<Image>().color.r == 1f; }
+    #endregion Save
+
+    [Fact]
+    public void J21_Open_categories_item_detail_and_recipes()
+    {
+        Open(() =>
+        {
+            Bag("Sword", "0-No_1-Sword-Common-0;2-No_2-Sword-Common-0;", 8);
+            Bag("Materials", "0-No_2-Materials-Common-5;", 30);
+            PlayerPrefs.SetInt("Sword_Equip", 2);
+        });
+
+        Assert.Empty(Host.Errors);
+        Assert.Equal(8, inv.allSlots_Base.Count);
+        Assert.Equal(2, inv.Current_SlotNum);
+        Assert.Equal("Sword 2", detail.ItemName_Text.text);
+        Assert.Equal("<Common>", detail.GradeName_Text.text);
+        Assert.Equal("Attack power", detail.ItemState_Name1_Text.text);
+        Assert.Equal("13", detail.ItemState_Val1_Text.text);
+        Assert.True(detail.Equip_Button.activeSelf);
+        // Recipes of sword 2: reinforce to +1, combine into sword 4, upgrade to rare; it is owned
+        Assert.Equal(new[] { "Reinforce", "Combination", "Upgrade" }, inv.allSlots_Highrank.ConvertAll(s => s.GetComponent<Inven_Slot>().Slot_Type));
+        Assert.Equal(WeaponName.No_4, Slot(inv.allSlots_Highrank, 1).CurrentItem.Name);
+        Assert.True(Marked(Slot(inv.allSlots_Primary, 0)));
+        Assert.Empty(inv.allSlots_Secondary);
+
+        // Reinforce: sword 2 +0 (owned), materials 2 (owned) and 3 (missing)
+        inv.allSlots_Highrank[0].GetComponent<Button>().onClick.Invoke();
+        Assert.Equal("Sword 2 +1", detail.ItemName_Text.text);
+        Assert.Equal(3, inv.allSlots_Secondary.Count);
+        Assert.Equal(new[] { true, true, false }, inv.allSlots_Secondary.ConvertAll(s => Marked(s.GetComponent<Inven_Slot>())));
+        Assert.False(inv.Smelting_Button.activeSelf);
+
+        inv.Catagory_Shield();
+        Assert.Equal(inv.ShieldCate_Sprite, inv.BaseInven_Sprite.GetComponent<Image>().sprite);
+        Assert.Equal("Shield 1", detail.ItemName_Text.text);
+        inv.Catagory_Materials();
+        Assert.Equal("Copper Ore", detail.ItemName_Text.text);
+        Assert.Equal("x5", Slot(0).Slot_Element_Text.text);
+        Assert.Empty(Host.Errors);
+    }
+}
