@@ -189,4 +189,19 @@ public class Inventory_Tests : Game_Test
         Assert.Equal("x5", Slot(0).Slot_Element_Text.text);
         Assert.Empty(Host.Errors);
     }
+
+    [Fact]
+    public void Empty_bag_empties_the_detail_and_each_recipe_row()
+    {
+        Open();
+        Assert.NotEmpty(inv.allSlots_Highrank);
+
+        inv.Catagory_Materials();
+
+        Assert.Equal("", detail.ItemName_Text.text);
+        Assert.False(inv.Select_Icon.activeSelf);
+        Assert.Empty(inv.allSlots_Highrank);
+        Assert.Empty(inv.allSlots_Primary);
+        Assert.Empty(inv.allSlots_Secondary);
+    }
 }

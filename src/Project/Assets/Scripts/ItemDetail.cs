@@ -140,8 +140,8 @@ public class ItemDetail : MonoBehaviour
         Sell_Gold_Text.text = "";
         Upgrade_Cost_Text.text = "";
 
-        Inventory_Script.allSlots_Secondary = Inventory_Script.LoadInventory_Entire ("Inven_Highrank", "", Inventory_Script.allSlots_Highrank, 0);
-        Inventory_Script.allSlots_Secondary = Inventory_Script.LoadInventory_Entire ("Inven_CombPri", "", Inventory_Script.allSlots_Primary, 0);
+        Inventory_Script.allSlots_Highrank = Inventory_Script.LoadInventory_Entire ("Inven_Highrank", "", Inventory_Script.allSlots_Highrank, 0);
+        Inventory_Script.allSlots_Primary = Inventory_Script.LoadInventory_Entire ("Inven_CombPri", "", Inventory_Script.allSlots_Primary, 0);
         Inventory_Script.allSlots_Secondary = Inventory_Script.LoadInventory_Entire ("Inven_CombSec", "", Inventory_Script.allSlots_Secondary, 0);
     }
 
