@@ -204,4 +204,116 @@ public class Inventory_Tests : Game_Test
         Assert.Empty(inv.allSlots_Primary);
         Assert.Empty(inv.allSlots_Secondary);
     }
+
+    [Fact]
+    public void J22_Move_or_swap_two_stacks()
+    {
+        Open(() => Bag("Sword", "0-No_1-Sword-Common-0;1-No_2-Sword-Common-2;2-No_3-Sword-Rare-1;", 8));
+
+        Click(1); inv.Move_Activity(); Click(2); inv.Move_Activity();
+
+        Assert.Equal("0-No_1-Sword-Common-0;1-No_3-Sword-Rare-1;2-No_2-Sword-Common-2;", PlayerPrefs.GetString("content_Sword"));
+        Assert.Equal("+2", Slot(2).Slot_Element_Text.text);
+        Assert.Equal(inv.slotSprite_Rare, inv.allSlots_Base[1].GetComponent<Image>().sprite);
+
+        inv.Move_Activity(); Click(5); inv.Move_Activity();
+
+        Assert.Equal("0-No_1-Sword-Common-0;1-No_3-Sword-Rare-1;5-No_2-Sword-Common-2;", PlayerPrefs.GetString("content_Sword"));
+        Assert.True(Slot(2).IsEmpty);
+        Assert.Equal(5, inv.Current_SlotNum);
+        Assert.False(inv.Move_Bool);
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void J23_Equip_within_the_weight_limit()
+    {
+        Open(() =>
+        {
+            Bag("Sword", "0-No_1-Sword-Common-0;1-No_9-Sword-Common-0;", 8);
+            Bag("Armor", "0-No_1-Armor-Common-0;1-No_9-Armor-Common-0;", 8);
+            PlayerPrefs.SetInt("Force Value", 5);
+        });
+        Assert.Equal(5, PlayerPrefs.GetInt("KillTheBoss_Value_Weight"));
+
+        Click(1); inv.Equip_Atction_Button();
+
+        Assert.Equal(1, PlayerPrefs.GetInt("Sword_Equip"));
+        Assert.Equal("No_9", PlayerPrefs.GetString("KillTheBoss_Sword_ItemName"));
+        Assert.Equal(34, PlayerPrefs.GetInt("KillTheBoss_Sword_AtkPower"));
+        Assert.Equal(26, PlayerPrefs.GetInt("KillTheBoss_Sword_AtkSpeed"));
+        Assert.Equal(2, PlayerPrefs.GetInt("KillTheBoss_Sword_Weight"));
+        Assert.Equal(5, PlayerPrefs.GetInt("KillTheBoss_Current_Weight"));
+        Assert.Equal("5/5", profile.Weight_Text.text);
+        Assert.Equal(1, inv.Equip_SlotNum);
+
+        // Armor 9 weighs 3: 2 + 1 + 3 is past 5
+        inv.Catagory_Armor(); Click(1); inv.Equip_Atction_Button();
+
+        Assert.True(inv.Notice_Popup.activeSelf);
+        Assert.Equal("Too heavy to equip.", inv.Notice_Text.text);
+        Assert.Equal(0, PlayerPrefs.GetInt("Armor_Equip"));
+        Assert.Equal("No_1", PlayerPrefs.GetString("KillTheBoss_Armor_ItemName"));
+        Assert.Equal(5, PlayerPrefs.GetInt("KillTheBoss_Current_Weight"));
+    }
+
+    [Fact]
+    public void J24_Sell_an_item_not_equipped()
+    {
+        Open(() => { Bag("Sword", "0-No_1-Sword-Common-0;3-No_2-Sword-Common-0;", 8); Purse(100, 0); });
+
+        inv.Sell_Button_Popup(); Yes();
+        Assert.Equal("You cannot sell an equipped item.", inv.Notice_Text.text);
+        Assert.Equal(100, PlayerPrefs.GetInt("KillTheBoss_Gold"));
+
+        Click(3); inv.Sell_Button_Popup();
+        Assert.Equal("Sell this item?", inv.YesNo_Text.text);
+        Yes();
+
+        Assert.Equal(100 + 6 * 6 / 3, PlayerPrefs.GetInt("KillTheBoss_Gold"));
+        Assert.Equal("0-No_1-Sword-Common-0;", PlayerPrefs.GetString("content_Sword"));
+        Assert.Equal(7, PlayerPrefs.GetInt("emptySlots_Sword"));
+        Assert.True(Slot(3).IsEmpty);
+        Assert.Equal(0, inv.Current_SlotNum);
+        Assert.Equal(1, PlayerPrefs.GetInt("KillTheBoss_SellNum"));
+    }
+
+    [Fact]
+    public void J25_Buy_three_slots_for_50_diamonds()
+    {
+        Open(() => Purse(0, 60));
+        Assert.True(inv.MoveRight_Rock.activeSelf);
+
+        inv.MoveRight_Rock.GetComponent<Button>().onClick.Invoke(); Yes();
+
+        Assert.Equal(10, PlayerPrefs.GetInt("KillTheBoss_Dia"));
+        Assert.Equal(11, PlayerPrefs.GetInt("slots_Sword"));
+        Assert.Equal(10, PlayerPrefs.GetInt("emptySlots_Sword"));
+        Assert.Equal(11, inv.allSlots_Base.Count);
+
+        inv.MoveRock_Buy_Popup(); Yes();
+
+        Assert.Equal("Not enough diamonds.", inv.Notice_Text.text);
+        Assert.Equal(10, PlayerPrefs.GetInt("KillTheBoss_Dia"));
+        Assert.Equal(11, PlayerPrefs.GetInt("slots_Sword"));
+    }
+
+    [Fact]
+    public void J28_Sort_the_bag()
+    {
+        Open(() =>
+        {
+            Bag("Sword", "1-No_1-Sword-Common-0;4-No_3-Sword-Rare-0;6-No_2-Sword-Common-2;", 8);
+            PlayerPrefs.SetInt("Sword_Equip", 1);
+        });
+
+        inv.Item_Replace_Button();
+
+        Assert.Equal("0-No_3-Sword-Rare-0;1-No_2-Sword-Common-2;2-No_1-Sword-Common-0;", PlayerPrefs.GetString("content_Sword"));
+        Assert.Equal(2, PlayerPrefs.GetInt("Sword_Equip"));
+        Assert.Equal(5, PlayerPrefs.GetInt("emptySlots_Sword"));
+        Assert.Equal(new[] { WeaponName.No_3, WeaponName.No_2, WeaponName.No_1 }, new[] { Slot(0).CurrentItem.Name, Slot(1).CurrentItem.Name, Slot(2).CurrentItem.Name });
+        Assert.Equal(2, inv.Current_SlotNum);
+        Assert.Equal(2, inv.Equip_SlotNum);
+    }
 }
