@@ -147,6 +147,24 @@ public class Inventory_Tests : Game_Test
     static Inven_Slot Slot(System.Collections.Generic.List<GameObject> row, int k) { return row[k].GetComponent<Inven_Slot>(); }
     void Click(int k) { inv.allSlots_Base[k].GetComponent<Button>().onClick.Invoke(); }
     void Yes() { inv.YesNo_Popup.transform.GetChild(1).GetComponent<Button>().onClick.Invoke(); }
+    void Recipe(string type) { inv.allSlots_Highrank.Find(s => s.GetComponent<Inven_Slot>().Slot_Type == type).GetComponent<Button>().onClick.Invoke(); }
+    static string Value(System.Collections.Generic.List<GameObject> row) { return Slot(row, 0).Slot_Value; }
+
+    // A smelting under way as the game saves it: the end time in seconds of the month (day * 86400 + ...).
+    static void Smelting(string type, int end_in, string name, string grade, string value, int percent, int refund)
+    {
+        DateTime now = DateTime.Now;
+        PlayerPrefs.SetInt("SmeltTime_" + type, now.Day * 86400 + now.Hour * 3600 + now.Minute * 60 + now.Second + end_in);
+        PlayerPrefs.SetFloat("SmeltTotalTime_" + type, Math.Max(end_in, 1));
+        PlayerPrefs.SetInt("Smelt_" + type + "_Slot", 0);
+        PlayerPrefs.SetString("Smelt_" + type + "_Name", name);
+        PlayerPrefs.SetString("Smelt_" + type + "_Type", type);
+        PlayerPrefs.SetString("Smelt_" + type + "_Grade", grade);
+        PlayerPrefs.SetString("Smelt_" + type + "_Value", value);
+        PlayerPrefs.SetInt("Smelt_" + type + "_SemltSucPercent", percent);
+        PlayerPrefs.SetInt("Smelt_" + type + "_ToTalCost", refund);
+    }
+
     static bool Marked(Inven_Slot s) { return s.Item_Image.GetComponent<Image>().color.r == 1f; }
     #endregion Save
 
@@ -315,5 +333,209 @@ public class Inventory_Tests : Game_Test
         Assert.Equal(new[] { WeaponName.No_3, WeaponName.No_2, WeaponName.No_1 }, new[] { Slot(0).CurrentItem.Name, Slot(1).CurrentItem.Name, Slot(2).CurrentItem.Name });
         Assert.Equal(2, inv.Current_SlotNum);
         Assert.Equal(2, inv.Equip_SlotNum);
+    }
+
+    [Fact]
+    public void J26_Smelt_reinforce_speed_up_and_result()
+    {
+        Open(() =>
+        {
+            Bag("Materials", "0-No_1-Materials-Common-3;1-No_2-Materials-Common-1;", 30);
+            Purse(100, 10);
+        });
+        Recipe("Reinforce");
+        Assert.True(inv.Smelting_Button.activeSelf);
+        Assert.Equal("106%", inv.Smelt_SucPercent_Text.text);
+
+        inv.Smelting_Check_Popup(); Yes();
+
+        // Worth 5 at +1: 5 * 5 * 0.3 gold, 2 seconds; a material of each kind used
+        Assert.Equal(93, PlayerPrefs.GetInt("KillTheBoss_Gold"));
+        Assert.Equal("0-No_1-Materials-Common-2;", PlayerPrefs.GetString("content_Materials"));
+        Assert.Equal(29, PlayerPrefs.GetInt("emptySlots_Materials"));
+        Assert.Equal(2f, PlayerPrefs.GetFloat("SmeltTotalTime_Sword"));
+        Assert.Equal(0, PlayerPrefs.GetInt("Smelt_Sword_Slot"));
+        Assert.True(inv.Smelt_Icon.activeSelf);
+        Host.Frame();
+        Assert.Equal("00M 02S", inv.Smelt_Time_Text.text);
+        Assert.Equal("1EA", inv.Accelerate_Dia_Text.text);
+
+        inv.Accelerate_Smelt_Popup(); Yes();
+
+        Assert.Equal(9, PlayerPrefs.GetInt("KillTheBoss_Dia"));
+        Assert.Equal(0, PlayerPrefs.GetInt("SmeltTime_Sword"));
+        Assert.Equal(-1, PlayerPrefs.GetInt("Smelt_Sword_Slot"));
+        Assert.Equal("0-No_1-Sword-Common-1;", PlayerPrefs.GetString("content_Sword"));
+        Assert.Equal(0, PlayerPrefs.GetInt("Sword_Equip"));
+        Assert.True(inv.Smelt_Result_Popup.activeSelf);
+        Assert.Equal("Smelting succeeded!", inv.Smelt_Result_Text.text);
+        Assert.Equal("+1", inv.Smelt_Slot.transform.FindChild("ItemValue").GetComponent<Text>().text);
+        Assert.Equal("Sword 1 +1", detail.ItemName_Text.text);
+
+        inv.Smelt_Result_Off();
+        Assert.False(inv.Smelt_Result_Popup.activeSelf);
+        Assert.Equal(93, PlayerPrefs.GetInt("KillTheBoss_Gold"));
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void Combine_then_upgrade_use_their_parts_and_give_the_new_item_in_time()
+    {
+        Open(() =>
+        {
+            Bag("Sword", "0-No_1-Sword-Common-0;1-No_2-Sword-Common-0;2-No_2-Sword-Common-0;", 8);
+            Bag("Materials", "0-No_2-Materials-Common-1;", 30);
+            Purse(200, 0);
+            PlayerPrefs.SetInt("Craftsmanship Value", 25);
+        });
+
+        // Sword 1 and a material into sword 2: 36 gold, 14 seconds
+        Recipe("Combination");
+        Assert.Equal(WeaponName.No_2, Slot(inv.allSlots_Primary, 0).CurrentItem.Name);
+        inv.Smelting_Check_Popup(); Yes();
+        Assert.Equal(164, PlayerPrefs.GetInt("KillTheBoss_Gold"));
+        Assert.Equal("", PlayerPrefs.GetString("content_Materials"));
+        Assert.Equal(107, PlayerPrefs.GetInt("Smelt_Sword_SemltSucPercent"));
+        Host.Run(12.5f, 0.25f);
+        Assert.False(inv.Smelt_Result_Popup.activeSelf);
+        Host.Run(1f, 0.25f);
+        Assert.True(inv.Smelt_Result_Popup.activeSelf);
+        Assert.Equal("0-No_2-Sword-Common-0;1-No_2-Sword-Common-0;2-No_2-Sword-Common-0;", PlayerPrefs.GetString("content_Sword"));
+        Assert.Equal("No_2", PlayerPrefs.GetString("KillTheBoss_Sword_ItemName"));
+        inv.Smelt_Result_Off();
+
+        // Three swords 2 into a rare one: 8 * 8 * 1.5 gold, the two others used at once
+        Recipe("Upgrade");
+        Assert.Equal(new[] { true, true, true }, inv.allSlots_Secondary.ConvertAll(s => Marked(s.GetComponent<Inven_Slot>())));
+        inv.Smelting_Check_Popup(); Yes();
+        Assert.Equal(164 - 96, PlayerPrefs.GetInt("KillTheBoss_Gold"));
+        Assert.Equal("0-No_2-Sword-Common-0;", PlayerPrefs.GetString("content_Sword"));
+        Assert.Equal(7, PlayerPrefs.GetInt("emptySlots_Sword"));
+        Host.Run(33f, 0.25f);
+        Assert.Equal("0-No_2-Sword-Rare-0;", PlayerPrefs.GetString("content_Sword"));
+        Assert.Equal(7, PlayerPrefs.GetInt("emptySlots_Sword"));
+        Assert.Equal("Smelting succeeded!", inv.Smelt_Result_Text.text);
+        Assert.Equal(1, PlayerPrefs.GetInt("KillTheBoss_CombinationNum"));
+        Assert.Equal(1, PlayerPrefs.GetInt("KillTheBoss_UpgradeNum"));
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void Smelting_is_refused_for_an_equipped_part_or_short_gold_and_plus_costs_diamonds()
+    {
+        Open(() =>
+        {
+            Bag("Sword", "0-No_11-Sword-Common-0;1-No_11-Sword-Common-0;2-No_11-Sword-Common-0;", 8);
+            PlayerPrefs.SetInt("Sword_Equip", 1);
+            Purse(599, 4);
+        });
+        Click(0); Recipe("Upgrade");
+        inv.Smelting_Check_Popup();
+        Assert.Equal("An equipped item cannot be used for smelting.", inv.Notice_Text.text);
+
+        Click(0); inv.Equip_Atction_Button(); Recipe("Upgrade");
+        // Rare worth 20: 600 gold; 86% * 0.75 = 64%, plus 1% for 5 diamonds
+        Assert.True(inv.SmeltPlus_Obj.activeSelf);
+        Assert.Equal("+1", inv.Plus_SucPercent_Text.text);
+        Assert.Equal("5ea", inv.Plus_SucDia_Text.text);
+        inv.Smelting_Check_Popup(); Yes();
+        Assert.Equal("Not enough gold to smelt.", inv.Notice_Text.text);
+        inv.Smelting_PlusCheck_Popup(); Yes();
+        Assert.Equal("Not enough diamonds.", inv.Notice_Text.text);
+        Assert.Equal(599, PlayerPrefs.GetInt("KillTheBoss_Gold"));
+        Assert.Equal(4, PlayerPrefs.GetInt("KillTheBoss_Dia"));
+        Assert.Equal(0, PlayerPrefs.GetInt("SmeltTime_Sword"));
+
+        profile.Entire_Gold_Plus(1); profile.Entire_Dia_Plus(1);
+        inv.Smelting_PlusCheck_Popup(); Yes();
+        Assert.Equal(0, PlayerPrefs.GetInt("KillTheBoss_Gold"));
+        Assert.Equal(0, PlayerPrefs.GetInt("KillTheBoss_Dia"));
+        Assert.Equal(65, PlayerPrefs.GetInt("Smelt_Sword_SemltSucPercent"));
+        Assert.Equal("0-No_11-Sword-Common-0;", PlayerPrefs.GetString("content_Sword"));
+    }
+
+    [Fact]
+    public void Saved_smelting_ends_on_the_roll_a_failure_refunds_at_the_result()
+    {
+        Open(() =>
+        {
+            Bag("Materials", "0-No_1-Materials-Common-5;", 30);
+            Smelting("Materials", -5, "No_13", "Rare", "3", 0, 40);
+        });
+        Assert.Equal(0, PlayerPrefs.GetInt("SmeltTime_Sword"));
+        Assert.NotEqual(0, PlayerPrefs.GetInt("SmeltTime_Materials"));
+
+        UnityEngine.Random.InitState(7);
+        inv.Catagory_Materials();
+        Host.Frame();
+
+        // Three rolls of 0..9000, none within 1%
+        Assert.Equal(0, PlayerPrefs.GetInt("SmeltTime_Materials"));
+        Assert.Equal(-1, PlayerPrefs.GetInt("Smelt_Materials_Slot"));
+        Assert.Equal("0-No_1-Materials-Common-5;", PlayerPrefs.GetString("content_Materials"));
+        Assert.Equal("Smelting failed.", inv.Smelt_Result_Text.text);
+        Assert.Equal("Refund : 40 Gold", inv.Smelt_Slot.transform.GetChild(10).GetChild(1).GetComponent<Text>().text);
+        inv.Smelt_Result_Off();
+        Assert.Equal(40, PlayerPrefs.GetInt("KillTheBoss_Gold"));
+        Assert.False(inv.Smelt_Result_Popup.activeSelf);
+
+        // A sure roll: the three units join their stack in the bag
+        Smelting("Materials", -5, "No_1", "Common", "3", 90, 40);
+        inv.Catagory_Materials();
+        Host.Frame();
+        Assert.Equal("0-No_1-Materials-Common-8;", PlayerPrefs.GetString("content_Materials"));
+        Assert.Equal("Smelting succeeded!", inv.Smelt_Result_Text.text);
+        Assert.Equal("x3", inv.Smelt_Slot.transform.FindChild("ItemValue").GetComponent<Text>().text);
+    }
+
+    [Fact]
+    public void Speed_up_costs_a_diamond_for_each_five_minutes_left()
+    {
+        Open(() => { Purse(0, 9); Smelting("Sword", 3100, "No_1", "Common", "1", 90, 3); });
+        Host.Frame();
+        Assert.StartsWith("51M", inv.Smelt_Time_Text.text);
+        Assert.Equal("10EA", inv.Accelerate_Dia_Text.text);
+
+        inv.Accelerate_Smelt_Popup(); Yes();
+        Assert.Equal("Not enough diamonds.", inv.Notice_Text.text);
+        Assert.NotEqual(0, PlayerPrefs.GetInt("SmeltTime_Sword"));
+
+        profile.Entire_Dia_Plus(1);
+        inv.Accelerate_Smelt_Popup(); Yes();
+        Assert.Equal(0, PlayerPrefs.GetInt("KillTheBoss_Dia"));
+        Assert.Equal(0, PlayerPrefs.GetInt("SmeltTime_Sword"));
+        Assert.Equal("0-No_1-Sword-Common-1;", PlayerPrefs.GetString("content_Sword"));
+    }
+
+    [Fact]
+    public void J27_Material_quantity_press_and_hold()
+    {
+        Open(() => Bag("Materials", "0-No_1-Materials-Common-5;", 30));
+        inv.Catagory_Materials();
+        Recipe("Combination");
+        Assert.Equal(WeaponName.No_13, Slot(inv.allSlots_Primary, 0).CurrentItem.Name);
+        Assert.True(detail.Plus_Button.activeSelf);
+        Assert.Equal("1", Value(inv.allSlots_Primary));
+
+        detail.Material_CombiVolume_Plus_Down();
+        Host.Run(1f);
+        Assert.InRange(int.Parse(Value(inv.allSlots_Primary)), 3, 5);
+        Host.Run(12f);
+        detail.Material_CombiVolume_Plus_Up();
+        Assert.Equal("100", Value(inv.allSlots_Primary));
+        Assert.Equal("300", Value(inv.allSlots_Secondary));
+
+        detail.Material_CombiVolume_Minus_Down();
+        Host.Run(1f);
+        detail.Material_CombiVolume_Minus_Up();
+        string held = Value(inv.allSlots_Primary);
+        Assert.InRange(int.Parse(held), 95, 98);
+        Host.Run(1f);
+        Assert.Equal(held, Value(inv.allSlots_Primary));
+
+        detail.Material_CombiVolume_Minus_Down();
+        Host.Run(12f);
+        Assert.Equal("1", Value(inv.allSlots_Primary));
+        Assert.Empty(Host.Errors);
     }
 }
