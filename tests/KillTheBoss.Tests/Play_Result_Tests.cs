@@ -88,6 +88,23 @@ public class Play_Result_Tests : Game_Test
 
     static int Rank(PlayReward r) { return Array.IndexOf(r.Rank_Sprite, r.Result_RankSprite.sprite); }
 
+    /// <summary>Touch on the result box: the three cards are dealt and shuffled; the box's animation event makes them choosable.</summary>
+    static void Deal(PlayReward r)
+    {
+        r.Main_Move();
+        Host.Run(4f);
+        Host.Send(r.gameObject, "Reward_Card_AniEdit");
+    }
+
+    static string Cards(PlayReward r)
+    {
+        var cards = r.allSlots_Base.ConvertAll(c => c.GetComponent<Reward_Slot>()).ConvertAll(s => s.CurrentItem.GetHashCode() + "x" + s.Slot_Value);
+        cards.Sort();
+        return string.Join(",", cards);
+    }
+
+    static void Click(GameObject go) { go.GetComponent<Button>().onClick.Invoke(); }
+
     [Fact]
     public void Rank_stars_and_records_follow_the_score_against_the_boss_health()
     {
@@ -147,6 +164,45 @@ public class Play_Result_Tests : Game_Test
         Assert.Equal("126", buffed.Result_Gold_Text.text);
         Assert.Equal("+Bonus 63", buffed.Result_BonusGold_Text.text);
         Assert.Equal(189, PlayerPrefs.GetInt("KillTheBoss_Gold"));
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void Reward_shuffle_costs_5_diamonds_and_is_refused_without_them()
+    {
+        PlayReward r = Result_Of(true, 3, 1000, 0, 225, 0);
+        Deal(r);
+        Click(r.allSlots_Base[0]);
+        Assert.Same(r.allSlots_Base[0].GetComponent<Reward_Slot>(), r.Reward_Slot_Copy);
+        Assert.False(r.Card_Select_Bool);
+        string dealt = Cards(r);
+
+        PlayerPrefs.SetInt("KillTheBoss_Dia", 4);
+        r.Reward_Shuffle_Purchase();
+        Assert.True(r.Notice_Popup.activeSelf);
+        Assert.False(r.YesNo_Popup.activeSelf);
+        Assert.Equal("Not enough diamonds.", r.Notice_Text.text);
+        Assert.Equal(4, PlayerPrefs.GetInt("KillTheBoss_Dia"));
+        Assert.False(r.Card_Select_Bool);
+
+        PlayerPrefs.SetInt("KillTheBoss_Dia", 7);
+        r.Reward_Shuffle_Purchase();
+        Assert.Equal("Shuffle the reward cards for 5 diamonds?", r.YesNo_Text.text);
+        Click(r.YesNo_Popup.transform.FindChild("Yes_Button").gameObject);
+        Assert.Equal(2, PlayerPrefs.GetInt("KillTheBoss_Dia"));
+        Assert.True(r.Card_Select_Bool);
+        Assert.False(r.Card_Shuffle_Bool);
+        Assert.False(r.OneMore_Dia.activeSelf);
+        Host.Run(3.1f);
+        Host.Send(r.gameObject, "Reward_Card_AniEdit");
+        Assert.Equal(dealt, Cards(r));
+
+        // The second choice is the last one
+        Click(r.allSlots_Base[2]);
+        Assert.Same(r.allSlots_Base[2].GetComponent<Reward_Slot>(), r.Reward_Slot_Copy);
+        Assert.Equal("Touch to continue", r.Touch_RewardMent_Text.text);
+        Click(r.allSlots_Base[1]);
+        Assert.Same(r.allSlots_Base[2].GetComponent<Reward_Slot>(), r.Reward_Slot_Copy);
         Assert.Empty(Host.Errors);
     }
 }
