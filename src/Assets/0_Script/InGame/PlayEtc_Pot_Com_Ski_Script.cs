@@ -535,7 +535,7 @@ public class PlayEtc_Pot_Com_Ski_Script : MonoBehaviour {
 	}
 	IEnumerator Skill1_DelayTime(){												//스킬 넘버1번 스킬 지속시간 메소드
 		yield return new WaitForSeconds (Skill_Index);
-		Player_Hpbar_Script.Penetrate = PlayerPrefs.GetInt ("Understanding Value");								//이해력만큼 보스 방어력을 무시할 수 있도록 설정
+		Player_Hpbar_Script.Penetrate = PlayerPrefs.GetInt ("Penetrate Value");								//이해력만큼 보스 방어력을 무시할 수 있도록 설정
 		Player_Hpbar_Script.Player_Defense = 1 - (1 - (1f / (0.01f * (PlayerPrefs.GetInt ("KillTheBoss_Armor_Defense") + PlayerPrefs.GetInt ("KillTheBoss_Value_Defense")) + 1f)));//보스의 공격력 계산을 위한 방어력 계산
 		//지속시간이 끝나면 위에 설정된 수치로 되돌림
 	}
