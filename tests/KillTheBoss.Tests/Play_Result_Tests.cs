@@ -21,19 +21,22 @@ public class Play_Result_Tests : Game_Test
         foreach (FieldInfo f in mb.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
         {
             Type t = f.FieldType;
+            if (f.IsDefined(typeof(HideInInspector))) continue;
             object v = f.GetValue(mb);
             if (v is Sprite[] sprites)
                 for (int i = 0; i < sprites.Length; i++) sprites[i] = Resources.Load<Sprite>(f.Name + i);
             else if (v is Text[] texts)
                 for (int i = 0; i < texts.Length; i++) texts[i] = Add<Text>(f.Name + i, mb.transform);
-            else if (v == null && (t == typeof(Text) || t == typeof(Image) || t == typeof(Animator)))
+            else if (v is GameObject[] objects)
+                for (int i = 0; i < objects.Length; i++) objects[i] = Make(f.Name + i, mb.transform, typeof(SpriteRenderer));
+            else if (v == null && (t == typeof(Text) || t == typeof(Image) || t == typeof(Animator) || t == typeof(AudioSource) || t == typeof(SpriteRenderer)))
             {
                 GameObject go = Make(f.Name, mb.transform, typeof(RectTransform));
                 f.SetValue(mb, go.AddComponent(t));
                 go.SetActive(true);
             }
             else if (v == null && t == typeof(GameObject))
-                f.SetValue(mb, Make(f.Name, mb.transform, typeof(RectTransform), typeof(Image), typeof(Animator)));
+                f.SetValue(mb, Make(f.Name, mb.transform, typeof(RectTransform), typeof(Image), typeof(Animator), typeof(SpriteRenderer)));
         }
     }
 
@@ -70,6 +73,76 @@ public class Play_Result_Tests : Game_Test
         return r;
     }
 
+    /// <summary>The PlayManager object with its Talk_Box_Script (inactive), the camera, the canvas and the door.</summary>
+    static PlayManager Make_Manager(_Stage stage)
+    {
+        GameObject cam = Make("Main Camera", null, typeof(Camera));
+        cam.tag = "MainCamera";
+        cam.Activate();
+        Make("Canvas_Parent", null, typeof(RectTransform)).Activate();
+        GameObject go = Make("PlayManager", null, typeof(AudioSource), typeof(PlayManager), typeof(Talk_Box_Script));
+        PlayManager pm = go.GetComponent<PlayManager>();
+        pm.Enum_Stage = stage;
+        pm.PlayTime_Val = 150;
+        pm.Door_Script = Make_Door();
+        pm.Restart_Button = Make("Restart_Button", go.transform, typeof(Button)).Activate();
+        Talk_Box_Script talk = go.GetComponent<Talk_Box_Script>();
+        talk.Enum_Stage = stage;
+        talk.Talk_Prefab = Host.Prefab("Talk_Box");
+        talk.Talk_Prefab.AddComponent<Image>();
+        Host.Prefab("TalkText", talk.Talk_Prefab.transform).AddComponent<Text>();
+        Wire(pm);
+        Wire(talk);
+        return pm;
+    }
+
+    /// <summary>The fighters of a PlayManager: the player (Player_Move, its Player_Colider with health, attack and its floating
+    /// texts) and the boss, whose moves and skills stand still (inactive); the talk bubbles follow them. Health 1000, barrier 100.</summary>
+    static Player_Hpbar_Script Make_Fighters(PlayManager pm)
+    {
+        PlayerPrefs.SetString("KillTheBoss_Sword_ItemName", "No_1");
+        PlayerPrefs.SetInt("KillTheBoss_Armor_Fitness", 1000);
+        PlayerPrefs.SetInt("KillTheBoss_Shield_Shield", 100);
+        GameObject move = Make("Player_Move", null, typeof(Entire_Player_Move));
+        GameObject col = Make("Player_Colider", move.transform, typeof(CapsuleCollider), typeof(AudioSource), typeof(Player_Hpbar_Script), typeof(Player_AttackTable_Script)).Activate();
+        move.GetComponent<Entire_Player_Move>().Player_Colider = col;
+        Player_Hpbar_Script hp = col.GetComponent<Player_Hpbar_Script>();
+        hp.Canvas_Parent_Obj = GameObject.Find("Canvas_Parent");
+        hp.Barrier_Prefab = Host.Prefab("Barrier_Bar");
+        hp.Barrier_Prefab.AddComponent<RectTransform>();
+        Host.Prefab("HpBar_Controll", hp.Barrier_Prefab.transform).AddComponent<Image>();
+        GameObject text = Host.Prefab("Effect_Text");
+        text.AddComponent<Text>();
+        text.AddComponent<Effect_Text_Script>();
+        hp.Damage_Text_Prefab = hp.Potion_Text_Prefab = hp.Barrier_Text_Prefab = hp.Miss_Text_Prefab = text;
+        hp.Death_Blood_Prefab = Host.Prefab("Blood");
+        Wire(hp);
+        Wire(col.GetComponent<Player_AttackTable_Script>());
+        Wire(move.GetComponent<Entire_Player_Move>());
+        GameObject fx = Host.Prefab("Skill_Effect");
+        fx.AddComponent<Boss_SkillEffect_Script>();
+        PlayEtc_Pot_Com_Ski_Script etc = Make("PlayEtc", null, typeof(AudioSource), typeof(PlayEtc_Pot_Com_Ski_Script)).GetComponent<PlayEtc_Pot_Com_Ski_Script>();
+        etc.Player_Potion_Base_Prefab = etc.Skill_No1_Prefab = etc.Skill_No4_Prefab = etc.Skill_No6_Prefab = etc.Skill_No8_Prefab = fx;
+        etc.Player_HpObj = col;
+        etc.Player_Hpbar_Script = hp;
+        etc.Player_AttackTable_Script = col.GetComponent<Player_AttackTable_Script>();
+        etc.Player_AttackTable_Script.PlayEtc_Pot_Com_Ski_Script = etc;
+        etc.Player_Move_Obj = move;
+        Wire(etc);
+        etc.gameObject.SetActive(true);
+        pm.Player_Move = move;
+        pm.Player_Attack = col;
+        pm.Player_Ani = hp.Player_Ani;
+        pm.Boss_Move = Make("Boss_Obj_Group", null, typeof(Entire_Enemy_Move));
+        Make("Boss_Colider", pm.Boss_Move.transform, typeof(CapsuleCollider));
+        pm.Boss_Skill = Make("Boss_Skill", pm.Boss_Move.transform, typeof(AudioSource), typeof(Boss_SkillTable_Script));
+        Talk_Box_Script talk = pm.GetComponent<Talk_Box_Script>();
+        talk.Player_Obj = col;
+        talk.Boss_Obj = pm.Boss_Move;
+        move.SetActive(true);
+        return hp;
+    }
+
     /// <summary>A fight's end without the scene: the PlayManager, boss, player and combo as PlayReward reads them.</summary>
     static PlayReward Result_Of(bool victory, int stage, int boss_max, int boss_left, int time_left, int damage_taken)
     {
@@ -104,6 +177,62 @@ public class Play_Result_Tests : Game_Test
     }
 
     static void Click(GameObject go) { go.GetComponent<Button>().onClick.Invoke(); }
+
+    [Fact]
+    public void J39_Revive_pause_resume_and_quit()
+    {
+        Intro_Script.Static_Speed_Float = 1.25f;
+        PlayManager pm = Make_Manager(_Stage.Stage_3);
+        Player_Hpbar_Script hp = Make_Fighters(pm);
+        pm.gameObject.SetActive(true);
+        PlayerPrefs.SetInt("KillTheBoss_Dia", 6);
+        Host.Run(3f);
+
+        // At 0 health the revive offer, for 5 diamonds
+        hp.Health_CurrentVal = 0;
+        Host.Run(1.1f);
+        Assert.True(pm.Restart_Popup_Obj.activeSelf);
+        Assert.Equal("5", pm.Revive_Dia_Text.text);
+        Assert.Equal("Revive", pm.Revive_Text.text);
+        Assert.False(pm.Boss_Skill.GetComponent<Boss_SkillTable_Script>().enabled);
+        Assert.False(pm.Player_Move.GetComponent<Entire_Player_Move>().enabled);
+        Click(pm.Restart_Button);
+        Assert.False(pm.Restart_Popup_Obj.activeSelf);
+        Assert.Equal(1, PlayerPrefs.GetInt("KillTheBoss_Dia"));
+        Assert.True(pm.Boss_Move.GetComponent<Entire_Enemy_Move>().enabled);
+        Assert.True(pm.Player_Move.GetComponent<Entire_Player_Move>().enabled);
+        Assert.True(pm.Player_Move.transform.FindChild("Player_Colider").GetComponent<CapsuleCollider>().enabled);
+        Host.Run(1f);
+        Assert.Equal(1000, hp.Health_CurrentVal);
+
+        // Pause stops time and says so; resume brings back the speed setting
+        pm.Pause_Button();
+        Assert.Equal(0f, Time.timeScale);
+        Assert.Equal("PAUSE", pm.PlayTime_Text.text);
+        Assert.True(pm.Option_Obj.activeSelf);
+        int left = pm.PlayTime_Val;
+        Host.Run(5f);
+        Assert.Equal(left, pm.PlayTime_Val);
+        pm.Resume_Button();
+        Assert.Equal(1.25f, Time.timeScale);
+        Assert.Equal(left.ToString(), pm.PlayTime_Text.text);
+        Host.Run(0.5f);
+        Assert.False(pm.Option_Obj.activeSelf);
+
+        // Quit: the stage is recorded, the door leaves for the lobby, no reward
+        pm.Pause_Button();
+        pm.Quit_Button();
+        Assert.Equal(1f, Time.timeScale);
+        Host.Run(0.4f);
+        Assert.False(PlayReward.RecentPlay_Result);
+        Assert.Equal(4, PlayReward.RecentPlay_StageNum);
+        Assert.True(pm.Door_Script.gameObject.activeSelf);
+        Host.Send(pm.Door_Script.gameObject, "Door_Close_AniEdit");
+        Assert.Equal("KillTheBoss_Main", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+        Assert.False(pm.Game_RewardObj.activeSelf);
+        Assert.Equal(0, PlayerPrefs.GetInt("KillTheBoss_Gold"));
+        Assert.Empty(Host.Errors);
+    }
 
     [Fact]
     public void Rank_stars_and_records_follow_the_score_against_the_boss_health()
