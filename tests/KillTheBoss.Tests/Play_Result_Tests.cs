@@ -179,6 +179,58 @@ public class Play_Result_Tests : Game_Test
     static void Click(GameObject go) { go.GetComponent<Button>().onClick.Invoke(); }
 
     [Fact]
+    public void J38_Potion_and_skills()
+    {
+        PlayerPrefs.SetInt("KillTheBoss_Potion_Number", 2);
+        PlayerPrefs.SetInt("Catalysis Value", 50);
+        PlayerPrefs.SetInt("Character Point Disarming", 1);
+        PlayerPrefs.SetInt("Disarming Value", 3);
+        PlayerPrefs.SetInt("Penetrate Value", 12);
+        PlayerPrefs.SetInt("Character Point Crazy Explosion", 1);
+        PlayerPrefs.SetInt("Crazy Explosion Value", 7);
+        PlayManager pm = Make_Manager(_Stage.Stage_3);
+        Player_Hpbar_Script hp = Make_Fighters(pm);
+        pm.gameObject.SetActive(true);
+        Host.Run(1f);
+        PlayEtc_Pot_Com_Ski_Script etc = GameObject.Find("PlayEtc").GetComponent<PlayEtc_Pot_Com_Ski_Script>();
+
+        // A potion heals 50 (5% of 1000) every half second for 5 s, then cools down for 10 s
+        hp.Health_CurrentVal = 300;
+        etc.Potion_Button();
+        Assert.Equal(1, PlayerPrefs.GetInt("KillTheBoss_Potion_Number"));
+        Assert.Equal("1", etc.Poiton_NumText.text);
+        Host.Run(2.1f);
+        Assert.Equal(500, hp.Health_CurrentVal);
+        etc.Potion_Button();
+        Assert.Equal(1, PlayerPrefs.GetInt("KillTheBoss_Potion_Number"));
+        Host.Run(4f);
+        Assert.Equal(800, hp.Health_CurrentVal);
+        Host.Run(5f);
+        Assert.Equal(800, hp.Health_CurrentVal);
+        etc.Potion_Button();
+        Assert.Equal(0, PlayerPrefs.GetInt("KillTheBoss_Potion_Number"));
+        Host.Run(11f);
+        etc.Potion_Button();
+        Assert.Equal(0, PlayerPrefs.GetInt("KillTheBoss_Potion_Number"));
+
+        // Disarming (the skill of the saved mastery points): the boss's defence ignored for 3 s, then Penetrate again
+        Assert.Equal(1, PlayerPrefs.GetInt("KillTheBoss_SkillType"));
+        etc.Skill_Button();
+        Assert.Equal(100, Player_Hpbar_Script.Penetrate);
+        Assert.Equal(1f, Player_Hpbar_Script.Player_Defense);
+        Host.Run(3.1f);
+        Assert.Equal(12, Player_Hpbar_Script.Penetrate);
+
+        // Crazy Explosion (deepened): 50 of the player's health for 7 more damage
+        int health = hp.Health_CurrentVal;
+        etc.Skill_Button_Deepen();
+        Assert.Equal(health - 50, hp.Health_CurrentVal);
+        Assert.Equal(7, PlayEtc_Pot_Com_Ski_Script.Skill_No8_AddDamage);
+        Assert.Equal(50, hp.Damage_Amount);
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
     public void J39_Revive_pause_resume_and_quit()
     {
         Intro_Script.Static_Speed_Float = 1.25f;
