@@ -287,6 +287,79 @@ public class Play_Result_Tests : Game_Test
     }
 
     [Fact]
+    public void Revive_costs_5_then_3_more_and_the_window_ends_in_a_loss_without_them()
+    {
+        PlayManager pm = Make_Manager(_Stage.Stage_3);
+        Player_Hpbar_Script hp = Make_Fighters(pm);
+        pm.gameObject.SetActive(true);
+        PlayerPrefs.SetInt("KillTheBoss_Dia", 10);
+        Host.Run(3f);
+        hp.Health_CurrentVal = 0;
+        Host.Run(1.1f);
+        Click(pm.Restart_Button);
+        Assert.Equal(5, PlayerPrefs.GetInt("KillTheBoss_Dia"));
+        Host.Run(1f);
+
+        hp.Health_CurrentVal = 0;
+        Host.Run(1.1f);
+        Assert.Equal("8", pm.Revive_Dia_Text.text);
+        Click(pm.Restart_Button);
+        Assert.Equal(5, PlayerPrefs.GetInt("KillTheBoss_Dia"));
+        Assert.True(pm.Restart_Popup_Obj.activeSelf);
+        Assert.False(pm.Player_Move.GetComponent<Entire_Player_Move>().enabled);
+        Host.Run(10f);
+        Assert.True(pm.Restart_Popup_Obj.activeSelf);
+        Host.Run(8f); // 500 steps of 0.01, at most one a frame (30 a second here)
+        Assert.False(pm.Restart_Popup_Obj.activeSelf);
+        Assert.True(pm.Game_Lose);
+        Assert.False(pm.Game_Victory);
+        Assert.True(pm.Game_RewardObj.activeSelf);
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void J40_Victory_result_and_reward_card()
+    {
+        foreach (string type in new[] { "Sword", "Shield", "Armor", "Materials" }) PlayerPrefs.SetInt("slots_" + type, 10);
+        PlayerPrefs.SetString("content_Materials", "0");
+        PlayManager pm = Make_Manager(_Stage.Stage_3);
+        Player_Hpbar_Script hp = Make_Fighters(pm);
+        Enemy_Hpbar_Script boss = Make("Boss", null, typeof(Enemy_Hpbar_Script)).GetComponent<Enemy_Hpbar_Script>();
+        boss.Health_MaxVal = 1000;
+        PlayReward r = Make_Reward(pm, boss, hp, GameObject.Find("PlayEtc").GetComponent<PlayEtc_Pot_Com_Ski_Script>(), 3);
+        pm.Game_RewardObj = r.gameObject;
+        pm.gameObject.SetActive(true);
+        Host.Run(10f);
+
+        // The boss at 0 health: victory, the result 3 s later
+        pm.Game_Victory = true;
+        pm.Game_Finish_Method();
+        Assert.False(pm.Player_Move.GetComponent<Entire_Player_Move>().enabled);
+        Host.Run(3.1f);
+        Assert.True(r.Clear_CutOjb.activeSelf);
+        Assert.InRange(Rank(r), 0, 4);
+        Assert.True(PlayerPrefs.GetInt("KillTheBoss_Gold") > 0);
+        Assert.Equal(3, PlayerPrefs.GetInt("KillTheBoss_ClearStage"));
+        Assert.True(PlayerPrefs.GetInt("3EasyClear") > 0);
+        Assert.Equal("Touch a card to take your reward", r.Touch_ResultMent_Text.text);
+
+        // Three cards; the chosen one goes into its bag, then the door back to the lobby
+        Deal(r);
+        Assert.False(r.Result_Box.activeSelf);
+        Assert.True(r.Reward_Box.activeSelf);
+        Click(r.allSlots_Base[1]);
+        Reward_Slot card = r.allSlots_Base[1].GetComponent<Reward_Slot>();
+        Item item = card.CurrentItem;
+        r.Main_Move();
+        Assert.Equal("0-" + item.Name + "-" + item.Type + "-" + item.Grade + "-" + card.Slot_Value + ";", PlayerPrefs.GetString("content_" + item.Type));
+        Host.Run(0.5f);
+        Assert.True(pm.Door_Script.gameObject.activeSelf);
+        Host.Send(pm.Door_Script.gameObject, "Door_Close_AniEdit");
+        Assert.Equal("KillTheBoss_Main", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
     public void Rank_stars_and_records_follow_the_score_against_the_boss_health()
     {
         // Stage 3, boss 1000: score = 700 + 2 x time left - 2.3 x damage taken; S >= 1100, A >= 900, B >= 650, C >= 250
