@@ -360,6 +360,80 @@ public class Play_Result_Tests : Game_Test
     }
 
     [Fact]
+    public void J41_Tutorial_stage_and_talk_bubbles()
+    {
+        PlayManager pm = Make_Manager(_Stage.Tutorial);
+        Player_Hpbar_Script hp = Make_Fighters(pm);
+        PlayReward r = Make_Reward(pm, Make("Boss", null, typeof(Enemy_Hpbar_Script)).GetComponent<Enemy_Hpbar_Script>(), hp, GameObject.Find("PlayEtc").GetComponent<PlayEtc_Pot_Com_Ski_Script>(), 0);
+        r.Enemy_Total_Damage.Health_MaxVal = 100;
+        pm.Game_RewardObj = r.gameObject;
+        WayPoint_Top_Script path = Make("Path_Obj_Group", null, typeof(WayPoint_Top_Script)).GetComponent<WayPoint_Top_Script>();
+        path.Move_Tile_Num = new GameObject[12];
+        for (int i = 0; i < 12; i++) path.Move_Tile_Num[i] = Make("Our_ObjPath_" + i, null).Activate();
+        pm.gameObject.SetActive(true);
+        Host.Frame();
+
+        // As SceneSupport_Auto does for stage 0
+        GameObject prefab = Host.Prefab("Tutorial");
+        Tutorial_Script tutorial = prefab.AddComponent<Tutorial_Script>();
+        tutorial.Point_Prefab = Host.Prefab("Point");
+        Host.Prefab("Glow", tutorial.Point_Prefab.transform).AddComponent<Animator>();
+        tutorial.Boss_Attack_Prefab = Host.Prefab("Boss_Attack");
+        tutorial = UnityEngine.Object.Instantiate(prefab).GetComponent<Tutorial_Script>();
+        tutorial.Player_Obj = pm.Player_Move;
+        tutorial.Player_AttackTable = pm.Player_Attack;
+        tutorial.WayPoint_Top_Script = path;
+        Talk_Box_Script talk = tutorial.Talk_Box_Script = pm.GetComponent<Talk_Box_Script>();
+        Func<string> said = () => talk.Instantiate_PlayerTalk.transform.FindChild("TalkText").GetComponent<Text>().text;
+        Action<int> reach = tile => { pm.Player_Move.GetComponent<Entire_Player_Move>().Path_Backward = path.Move_Tile_Num[tile]; Host.Frame(); };
+
+        Host.Run(3.1f);
+        Assert.Equal("Move to the glowing point.", said());
+        Assert.False(pm.Player_Attack.GetComponent<Player_AttackTable_Script>().enabled);
+        reach(9); reach(3);
+        Assert.Equal("Move to the glowing point.", said());
+        reach(0);
+        Assert.Equal("My sword attacks when I get close. Go on!", said());
+        Assert.True(pm.Player_Attack.GetComponent<Player_AttackTable_Script>().enabled);
+        reach(6);
+        Assert.Equal("Wait! The boss is about to attack.", said());
+        Assert.False(pm.Player_Move.GetComponent<Entire_Player_Move>().enabled);
+        Host.Run(6.1f);
+        Assert.Equal("My shield blocked the blows.", said());
+        Host.Run(3f);
+        Assert.Equal("Now go and beat the boss!", said());
+        Assert.True(pm.Player_Move.GetComponent<Entire_Player_Move>().enabled);
+        reach(0);
+        Assert.True(pm.Game_Victory);
+        Host.Run(3.1f);
+        Assert.True(r.gameObject.activeSelf);
+        Assert.Equal("Touch to continue", r.Touch_ResultMent_Text.text);
+        r.Main_Move();
+        Host.Run(0.5f);
+        Host.Send(pm.Door_Script.gameObject, "Door_Close_AniEdit");
+        Assert.Equal("KillTheBoss_Main", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+        Assert.Empty(Host.Errors);
+
+        // Stage 3: the boss speaks after 3 s, the player after 5 s, each bubble turned toward the screen's middle
+        Host.Reset();
+        pm = Make_Manager(_Stage.Stage_3);
+        Make_Fighters(pm);
+        talk = pm.GetComponent<Talk_Box_Script>();
+        pm.Player_Move.transform.position = new Vector3(1f, 1f, 0f);
+        talk.Boss_Obj.transform.position = new Vector3(-1f, -1f, 0f);
+        pm.gameObject.SetActive(true);
+        Host.Run(3.1f);
+        Assert.StartsWith("Stage 3, boss line", talk.Instantiate_BossTalk.transform.FindChild("TalkText").GetComponent<Text>().text);
+        Assert.Null(talk.Instantiate_PlayerTalk);
+        Host.Run(2f);
+        Assert.StartsWith("Stage 3, player line", said());
+        Host.Run(0.5f);
+        Assert.Same(talk.TalkBox_Sprite[0], talk.Instantiate_PlayerTalk.GetComponent<Image>().sprite);
+        Assert.Same(talk.TalkBox_Sprite[2], talk.Instantiate_BossTalk.GetComponent<Image>().sprite);
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
     public void Rank_stars_and_records_follow_the_score_against_the_boss_health()
     {
         // Stage 3, boss 1000: score = 700 + 2 x time left - 2.3 x damage taken; S >= 1100, A >= 900, B >= 650, C >= 250
