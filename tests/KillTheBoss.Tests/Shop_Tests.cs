@@ -197,6 +197,8 @@ public class Shop_Tests : Game_Test
 
         Buy(2);
         Assert.Equal(4, PlayerPrefs.GetInt("KillTheBoss_Potion_Number"));
+        Assert.Equal(2, PlayerPrefs.GetInt("KillTheBoss_GOLDBUYNum"));
+        Assert.False(Shop.Buy_Button.activeSelf);
 
         Host.Reset();
         Store();
@@ -335,14 +337,17 @@ public class Shop_Tests : Game_Test
     {
         Seed(0, 9, Three_Cards);
         Store();
+        Card(0).GetComponent<Button>().onClick.Invoke();
+        Assert.Same(Shop.allSlots_Base[0].transform, Shop.Buy_Button.transform.parent);
 
         Shop.Reset_Purcahse_Popup();
         Yes.GetComponent<Button>().onClick.Invoke();
+        Host.Frame();
         Assert.Equal(4, PlayerPrefs.GetInt("KillTheBoss_Dia"));
+        Assert.True(Shop.Buy_Button != null && !Shop.Buy_Button.activeSelf); // kept out of the cards that went
         string dealt = PlayerPrefs.GetString("content_Shop");
         Assert.Equal(8, dealt.Split(';').Length - 1);
         Assert.DoesNotContain("Sword-Rare-2", dealt);
-        Host.Frame();
         Assert.Equal("30:00", Shop.ShopTime_Text.text);
 
         Shop.Reset_Purcahse_Popup();
@@ -350,6 +355,24 @@ public class Shop_Tests : Game_Test
         Assert.Equal(Json_Translation_Script.Translation_Main_Etc(32), Shop.Notice_Text.text);
         Assert.Equal(4, PlayerPrefs.GetInt("KillTheBoss_Dia"));
         Assert.Equal(dealt, PlayerPrefs.GetString("content_Shop"));
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void J29_A_higher_level_deals_later_gear_and_more_of_a_material()
+    {
+        Seed(0, 20, "");
+        PlayerPrefs.SetInt("KillTheBoss_Player_Level", 33);
+        Store();
+        var cards = new System.Collections.Generic.List<Shop_Slot>();
+        for (int deal = 0; deal < 4; deal++)
+        {
+            cards.AddRange(Enumerable.Range(0, 8).Select(Card));
+            Shop.Reset_Purcahse_Popup();
+            Yes.GetComponent<Button>().onClick.Invoke();
+        }
+        Assert.All(cards.Where(c => c.CurrentItem.Type <= WeaponType.Armor), c => Assert.InRange((int)c.CurrentItem.Name + 1, 19, 68));
+        Assert.Contains(cards, c => c.CurrentItem.Type == WeaponType.Materials && int.Parse(c.Slot_Value) > 3); // level 1: 3 at most
         Assert.Empty(Host.Errors);
     }
 
