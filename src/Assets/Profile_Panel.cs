@@ -180,7 +180,7 @@ public class Profile_Panel : MonoBehaviour
             PlayerPrefs.SetInt("KillTheBoss_Current_Weight", PlayerPrefs.GetInt("KillTheBoss_Sword_Weight") + PlayerPrefs.GetInt("KillTheBoss_Shield_Weight") + PlayerPrefs.GetInt("KillTheBoss_Armor_Weight"));
 
             PlayerPrefs.SetInt("Force Value", 8);
-            PlayerPrefs.SetInt("Catalyst Value", 30);
+            PlayerPrefs.SetInt("Catalysis Value", 30);
             PlayerPrefs.SetInt("Smelt_Sword_Slot", -1);
             PlayerPrefs.SetInt("Smelt_Shield_Slot", -1);
             PlayerPrefs.SetInt("Smelt_Armor_Slot", -1);
