@@ -353,4 +353,73 @@ public class Lobby_Tests : Lobby_Scene
         Assert.Equal(0, Profile.Gold_Point.transform.childCount);
         Assert.Empty(Host.Errors);
     }
+
+    [Fact]
+    public void Profile_guards_gold_caps_the_level_and_asks_a_review_when_out_of_flags()
+    {
+        PlayerPrefs.SetInt("KillTheBoss_Gold", 500); // more than was ever gained
+        PlayerPrefs.SetInt("KillTheBoss_Player_Level", 40);
+        PlayerPrefs.SetInt("KillTheBoss_Activity", 0);
+        PlayerPrefs.SetInt("Time_Spend_Flag", Now_Secs());
+
+        Lobby();
+
+        Assert.Equal(0, PlayerPrefs.GetInt("KillTheBoss_Gold"));
+        Assert.Equal("0", Profile.Gold_Text.text);
+        Assert.Equal("33", Profile.Profile_Level_Text.text);
+        Assert.Equal("-", Profile.Profile_Exp_Text.text);
+        Assert.True(Profile.Review_Tutorials_Obj.activeSelf && Profile.YesNo_Review.activeSelf);
+        Assert.Equal(Json_Translation_Script.Translation_Main_Etc(40), Profile.Review_Text.text);
+
+        Profile.YesNo_Review.transform.GetChild(1).GetComponent<Button>().onClick.Invoke();
+        Assert.Equal(10, PlayerPrefs.GetInt("KillTheBoss_Activity"));
+        Assert.Equal("Max", Profile.Activity_Time_Text.text);
+        Assert.Equal("Complete", PlayerPrefs.GetString("KillTheBoss_Review"));
+        Assert.Single(Host.Opened_Urls);
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void Star_gate_opens_at_its_count_and_a_cash_flag_pays_when_flags_are_out()
+    {
+        foreach (string k in new[] { "1EasyClear", "1NormalClear", "2EasyClear", "2HardClear", "3EasyClear" }) PlayerPrefs.SetInt(k, 1);
+        PlayerPrefs.SetInt("KillTheBoss_ClearStage", 3);
+        PlayerPrefs.SetInt("KillTheBoss_Activity", 0);
+        PlayerPrefs.SetInt("KillTheBoss_Activity_Cash", 2);
+        PlayerPrefs.SetInt("Time_Spend_Flag", Now_Secs());
+        Lobby();
+        Host.Send(Door.gameObject, "Door_Open_AniEdit");
+
+        Assert.Equal("<color=#86d347ff>5</color>/5", Stages[4].StageLock_Text.text);
+        Stages[4].GetComponent<Button>().onClick.Invoke();
+        Assert.Equal(4, PlayerPrefs.GetInt("PlayStage_Num"));
+        Detail.Move_Play_Stage();
+
+        Assert.Equal(0, PlayerPrefs.GetInt("KillTheBoss_Activity"));
+        Assert.Equal(1, PlayerPrefs.GetInt("KillTheBoss_Activity_Cash"));
+        Assert.Equal("-1", Profile.Cash_Activity_Point.transform.GetChild(0).GetComponent<Text>().text);
+        Assert.Equal("KillTheBoss_PlayStage", Door_Closed());
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void A_failed_ad_grants_nothing_and_starting_a_fight_ends_the_ad_buff()
+    {
+        Lobby();
+        Host.Send(Door.gameObject, "Door_Open_AniEdit");
+        Stages[1].GetComponent<Button>().onClick.Invoke(); // the detail box checks the buff
+        Button ad = Ads.UnityAds_Obj.GetComponent<Button>();
+
+        Advertisement.Ready_For_Test(ShowResult.Failed);
+        ad.onClick.Invoke();
+        Assert.Equal("", PlayerPrefs.GetString("KillTheBoss_UnityAds"));
+        Assert.Equal(0, PlayerPrefs.GetInt("KillTheBoss_TotalAds"));
+        Advertisement.Ready_For_Test(ShowResult.Finished);
+        ad.onClick.Invoke();
+        Assert.Equal("Ad_buff", PlayerPrefs.GetString("KillTheBoss_UnityAds"));
+
+        Detail.Move_Play_Stage();
+        Assert.Equal("", PlayerPrefs.GetString("KillTheBoss_UnityAds"));
+        Assert.Empty(Host.Errors);
+    }
 }
