@@ -64,6 +64,7 @@ public class Play_Scene
         Player.SetActive(false);
         Player_Colider = Obj("Player_Colider", Player.transform, typeof(Player_Hpbar_Script), typeof(Player_AttackTable_Script),
             typeof(Entire_AutoLook), typeof(CapsuleCollider), typeof(AudioSource));
+        Player_Colider.tag = "Player_Tag";
         Animator player_ani = Obj("Player_Sprite", Player_Colider.transform, typeof(Animator)).GetComponent<Animator>();
         Player_Move = Player.GetComponent<Entire_Player_Move>();
         Player_Move.Player_Colider = Player_Colider;
@@ -221,7 +222,7 @@ public class Play_Scene
     }
 
     /// <summary>The boss prefab: Entire_Enemy_Move on its root; child 0 "Boss_Colider" (aim, health, collider tagged
-    /// Enemy_Tag), its child 0 the visuals with "Boss_Head_Top", its child 1 the skill table with five projectiles.</summary>
+    /// Enemy_Tag), its child 0 the visuals with "Boss_Head_Top", its child 1 the skill table with eight projectiles.</summary>
     GameObject Make_Boss(int stage)
     {
         GameObject root = Host.Prefab("Boss_Obj_Group(Boss_" + stage + ")");
@@ -262,8 +263,8 @@ public class Play_Scene
         Boss_Skill_Prefab.Entire_AutoLook = look;
         Boss_Skill_Prefab.Boss_Ani = ani;
         Boss_Skill_Prefab.Boss_Voice_Sound = new AudioClip[0];
-        Boss_Skill_Prefab.Skill_Prefab = new GameObject[6];
-        for (int i = 0; i < 6; i++) Boss_Skill_Prefab.Skill_Prefab[i] = Skill_Prefab("Boss_" + stage + "_Skill_" + i);
+        Boss_Skill_Prefab.Skill_Prefab = new GameObject[8];
+        for (int i = 0; i < 8; i++) Boss_Skill_Prefab.Skill_Prefab[i] = Skill_Prefab("Boss_" + stage + "_Skill_" + i);
         return root;
     }
 
@@ -279,7 +280,7 @@ public class Play_Scene
         s.DeadLimit = new Vector2(7f, 4f);
         s.Skill_Damage = damage;
         s.Skill_Speed = 3f;
-        s.PlayerHit_Healt_Prfeab = new[] { Host.Prefab(name + "_Hit") };
+        s.PlayerHit_Healt_Prfeab = new[] { Host.Prefab(name + "_Hit_0"), Host.Prefab(name + "_Hit_1"), Host.Prefab(name + "_Hit_2") };
         s.PlayerHit_Barrier_Prefab = Host.Prefab(name + "_Barrier_Hit");
         s.SkillDestory_Prefab = Host.Prefab(name + "_Destroy");
         return p;

@@ -1,0 +1,251 @@
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class Fight_Tests : Game_Test
+{
+    static GameObject Find(string name) { return GameObject.Find(name); }
+    static GameObject First_Shot(int boss, params int[] k)
+    {
+        foreach (int i in k) if (Find("Boss_" + boss + "_Skill_" + i + "(Clone)") is GameObject g) return g;
+        return null;
+    }
+    static Collider Col(GameObject go) { return go.GetComponent<Collider>(); }
+    static void Run_Until(System.Func<bool> done, float most = 30f)
+    {
+        for (float t = 0f; t < most && !done(); t += 1f / 30f) Host.Frame();
+        Assert.True(done());
+    }
+    /// <summary>The game's errors, less those of the reward box, whose fields the reward jobs fill.</summary>
+    static void No_Errors() { Assert.Empty(Host.Errors.Where(e => !e.StackTrace.Contains("PlayReward"))); }
+
+    /// <summary>A bridge tile (stage 10-12 structure): health shared with Enemy_Hpbar_Script, Stage_Feature_Script Bridge.</summary>
+    static GameObject Bridge_Prefab()
+    {
+        GameObject b = Host.Prefab("Bridge");
+        b.AddComponent<SphereCollider>();
+        var hp = b.AddComponent<Enemy_Hpbar_Script>();
+        hp.Enum_Unit = _Unit.Etc_Ene;
+        hp.HpBar_Prefab = Play_Scene.Bar_Prefab("Bridge_Bar");
+        hp.Health_MaxVal = 2f;
+        hp.Damage_Text_Prefab = Play_Scene.Text_Prefab("Bridge_Text");
+        var f = b.AddComponent<Stage_Feature_Script>();
+        f.Enum_Stage_Feature = _Stag_Feature.Bridge;
+        f.Trap_Prefab = Host.Prefab("Bridge_Break");
+        return b;
+    }
+
+    [Fact]
+    public void J34_Stage_setup_and_the_path_grid()
+    {
+        var s = new Play_Scene(10);
+        s.Support.Etc_Prefab_Array[6] = Bridge_Prefab();
+        s.Start();
+
+        GameObject boss = s.Boss, our7 = Find("Our_ObjPath_7");
+        Assert.Equal("Boss_Obj_Group(Boss_10)(Clone)", boss.name);
+        Assert.Same(s.Canvas_Parent, s.Boss_Hp.Canvas_Parent_Obj);
+        Assert.Equal("1000", s.Boss_Health_Text.text);
+        Assert.Equal("100", s.Boss_Defense_Text.text);
+        Assert.Same(s.Player_Colider, s.Boss_Skill.Player_Colider);
+        Assert.Same(s.Path, s.Boss_Skill.Map_Tile);
+        Assert.Same(boss.transform.GetChild(0), s.Player_Colider.GetComponent<Entire_AutoLook>().Target_Pos);
+        Assert.Same(s.Player_Colider.transform, boss.transform.GetChild(0).GetComponent<Entire_AutoLook>().Target_Pos);
+        Assert.Equal("Boss_Head_Top", s.Talk.Boss_Obj.name);
+        Assert.Equal("PlayStage 10", "PlayStage " + (int)s.PlayManager.Enum_Stage);
+
+        // The grid: 12 of ours, 10 of the boss's, on the stage's hexes, each linked to its neighbours
+        Assert.Equal(22, s.Path.Move_Tile_Num.Length);
+        Assert.Equal("Ene_ObjPath_21", s.Path.Move_Tile_Num[21].name);
+        Assert.Equal(s.Path.Map_Tile_Num[65], our7.transform.position);
+        Assert.Same(Find("Our_ObjPath_8"), our7.GetComponent<WayPoint_Serve_Script>().Path_Advance);
+        Assert.Same(Find("Our_ObjPath_6"), our7.GetComponent<WayPoint_Serve_Script>().Path_Backward);
+        Assert.Null(Find("Our_ObjPath_11").GetComponent<WayPoint_Serve_Script>().Path_Advance);
+        Assert.Null(Find("Ene_ObjPath_12").GetComponent<WayPoint_Serve_Script>().Path_Backward);
+
+        // Player on tile 7 of ours, boss on tile 17 of its own
+        Assert.Equal(our7.transform.position, s.Player.transform.position);
+        Assert.Same(Find("Our_ObjPath_8"), s.Player_Move.Path_Advance);
+        Assert.Equal(s.Path.Map_Tile_Num[146], boss.transform.position);
+        Assert.Same(Find("Ene_ObjPath_18"), boss.GetComponent<Entire_Enemy_Move>().Path_Advance);
+        Assert.True(boss.GetComponent<SphereCollider>().enabled);
+
+        // The stage's bridge, in its box
+        GameObject box = Find("Etc_Obj_1");
+        Assert.Equal(new Vector3(-3f, 1.5f, 0f), box.transform.position);
+        Assert.Equal("Stage_10", box.transform.GetChild(0).GetComponent<Stage_Feature_Script>().Trap_Name);
+
+        // The countdown: 150 + 5 a stage, a second a tick from 2.3 s
+        Assert.Equal("200", s.PlayManager.PlayTime_Text.text);
+        Host.Run(3.4f);
+        Assert.Equal("198", s.PlayManager.PlayTime_Text.text);
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void J35_The_fight()
+    {
+        var s = new Play_Scene(1).Start();
+        GameObject boss = s.Boss, colider = boss.transform.GetChild(0).gameObject;
+        Vector3 start = s.Player.transform.position, boss_start = boss.transform.position;
+
+        // Right on the axis: along the path toward tile 7, attacking as it goes
+        Input.Set_Axis("Horizontal", 1f);
+        Host.Run(0.5f);
+        Vector3 to7 = Find("Our_ObjPath_7").transform.position;
+        Assert.True((s.Player.transform.position - to7).sqrMagnitude < (start - to7).sqrMagnitude - 0.01f);
+        GameObject attack = Find("AttackSpirit_0(Clone)");
+        int damage = attack.GetComponent<Player_AttackPrefab_Script>().Attack_Damage;
+        Assert.True(damage >= 10);
+
+        // The boss's trigger: its health falls by the damage through its defence (100 on Hard: half)
+        Host.Send(attack, "OnTriggerEnter", Col(colider));
+        Host.Frame();
+        int left = 1000 - damage / 2;
+        Assert.Equal(left, s.Boss_Hp.Health_CurrentVal);
+        Assert.Equal(left.ToString(), s.Boss_Health_Text.text);
+        Assert.Equal((damage / 2).ToString(), Find("Boss_Damage_Text(Clone)").GetComponent<Text>().text);
+        Assert.True(attack == null);
+        Assert.Equal(1, PlayEtc_Pot_Com_Ski_Script.Combo_Number);
+
+        // Standing still: the barrier is up; the boss's touch takes a tenth of the health a tick
+        Input.Set_Axis("Horizontal", 0f);
+        Host.Run(1f);
+        Assert.True(s.Player_Hp.Barrier_Obj.activeSelf);
+        Host.Send(s.Player_Colider, "OnTriggerEnter", Col(colider));
+        Host.Run(0.2f);
+        Host.Send(s.Player_Colider, "OnTriggerExit", Col(colider));
+        Host.Run(0.5f);
+        Assert.Equal(200, s.Player_Hp.Health_CurrentVal);
+        Assert.Equal("200/250", s.Player_Hp.Health_Text.text);
+        s.Player_Hp.Barrier_CurrentVal = 100;
+        Host.Run(1f);
+        Assert.Equal(101, s.Player_Hp.Barrier_CurrentVal);
+
+        // The boss wanders its path
+        Host.Run(6f);
+        Assert.NotEqual(boss_start, boss.transform.position);
+
+        // At 0 health the boss ends the game as a victory
+        s.Boss_Hp.Health_CurrentVal = 0;
+        Host.Frame();
+        Assert.True(s.PlayManager.Game_Victory);
+        Assert.True(s.PlayManager.Player_Ani.GetBool("Player_Victory"));
+        Assert.False(boss.GetComponent<Entire_Enemy_Move>().enabled);
+        Assert.False(s.Boss_Skill.enabled);
+        Assert.False(s.Player_Move.enabled);
+        Assert.Equal(1, PlayerPrefs.GetInt("KillTheBoss_Fight_0"));
+        Host.Run(3.1f);
+        Assert.True(s.PlayManager.Game_RewardObj.activeSelf);
+        No_Errors();
+    }
+
+    [Fact]
+    public void J36_Boss_skills()
+    {
+        var s = new Play_Scene(1);
+        foreach (GameObject p in s.Boss_Skill_Prefab.Skill_Prefab)
+        {
+            var k = p.GetComponent<Boss_SkillPrefab_Script>();
+            k.SKill_ImpactType = _Skill_ImpactLink.Slow;
+            k.Skill_TargetType = _Skill_Target.Player;
+            k.Skill_Impact_Value = 2f;
+            k.Create_Prefab = Play_Scene.Effect_Prefab("Slow_Effect");
+        }
+        s.Start();
+        Animator ani = s.Boss_Skill.Boss_Ani;
+
+        // After 5 s the table picks a skill, waits, then fires from Skill_Prefab
+        Host.Run(4.9f);
+        Assert.Equal(0, s.Boss_Skill.Skill_Random);
+        Run_Until(() => s.Boss_Skill.Skill_Random != 0, 0.5f);
+        int first = s.Boss_Skill.Skill_Random;
+        Assert.True(ani.GetBool("Boss_Skill_" + first));
+        GameObject shot = null;
+        Run_Until(() => (shot = First_Shot(1, 0, 1, 2)) != null, 3f);
+        Host.Frame();
+
+        // A hit on the standing player: the barrier takes it, the slow applies and its effect follows, then ends
+        Host.Send(shot, "OnTriggerEnter", Col(s.Player_Colider));
+        Assert.InRange(s.Player_Hp.Barrier_CurrentVal, 160 - 120, 160 - 90);
+        Assert.Equal(250, s.Player_Hp.Health_CurrentVal);
+        Assert.Equal(0.2f, s.Player_Move.TrapMove_Speed);
+        Host.Frame();
+        Assert.True(shot == null);
+        Assert.Equal("Defend", Find("Player_Barrier_Text(Clone)").GetComponent<Text>().text);
+        GameObject effect = Find("Slow_Effect(Clone)");
+        s.Player.transform.position += new Vector3(0.5f, 0f, 0f);
+        Host.Frame();
+        Assert.Equal(s.Player_Colider.transform.position, effect.transform.position);
+        Host.Run(2.1f);
+        Assert.True(effect == null);
+        Assert.Equal(1f, s.Player_Move.TrapMove_Speed);
+
+        // On the move the barrier is down: the health takes it, through the armour's defence
+        Input.Set_Axis("Horizontal", 1f);
+        Run_Until(() => (shot = First_Shot(1, 0, 1, 2)) != null, 15f);
+        Host.Frame();
+        Host.Send(shot, "OnTriggerEnter", Col(s.Player_Colider));
+        Assert.InRange(s.Player_Hp.Health_CurrentVal, 250 - (int)(120 / 1.03f), 250 - (int)(90 / 1.03f));
+
+        // And the loop goes on: another pick
+        Run_Until(() => s.Boss_Skill.Skill_Random == 0, 5f);
+        Run_Until(() => s.Boss_Skill.Skill_Random != 0, 10f);
+        No_Errors();
+    }
+
+    [Fact]
+    public void J36_Boss_tile_skill_lands_on_a_tile_of_the_path()
+    {
+        var s = new Play_Scene(1);
+        var k = s.Boss_Skill_Prefab.Skill_Prefab[2].GetComponent<Boss_SkillPrefab_Script>();
+        k.Skill_DestroyType = _Skill_Destory.Trans_Point;
+        k.Skill_MoveType = _Skill_Move.Guided_Trans;
+        k.Skill_Guided_Value = 50f;
+        k.Create_Prefab = Host.Prefab("Tile_Blast");
+        s.Start();
+
+        Run_Until(() => s.Boss_Skill.Skill_Random == 3, 60f);
+        GameObject shot = null;
+        Run_Until(() => (shot = First_Shot(1, 2)) != null, 3f);
+        Transform tile = shot.GetComponent<Boss_SkillPrefab_Script>().Target_Trans;
+        Assert.StartsWith("Our_ObjPath_", tile.name);
+        Vector3 at = tile.position;
+        GameObject blast = null;
+        Run_Until(() => (blast = Find("Tile_Blast(Clone)")) != null, 10f);
+        Assert.True((blast.transform.position - at).sqrMagnitude < 1E-4f);
+        No_Errors();
+    }
+
+    [Fact]
+    public void J36_Boss_laser_aims_from_the_eyes()
+    {
+        var s = new Play_Scene(12);
+        s.Support.Etc_Prefab_Array[6] = Bridge_Prefab();
+        Transform sprite = s.Boss_Prefab.transform.GetChild(0).GetChild(0);
+        Host.Prefab("Boss_RightEye", sprite).transform.localPosition = new Vector3(0.3f, 0.5f, 0f);
+        Host.Prefab("Boss_LeftEye", sprite).transform.localPosition = new Vector3(-0.3f, 0.5f, 0f);
+        GameObject skull = s.Boss_Skill_Prefab.Skill_Prefab[1] = Host.Prefab("Skull"); // its skill 1 raises a skull
+        Host.Prefab("Boss_Colider", skull.transform).AddComponent<Entire_AutoLook>();
+        GameObject laser = s.Boss_Skill_Prefab.Skill_Prefab[3];
+        laser.AddComponent<LineRenderer>();
+        laser.AddComponent<Laser_Line>().LineRenderer = laser.GetComponent<LineRenderer>();
+        s.Start();
+
+        Run_Until(() => s.Boss_Skill.Skill_Random == 3, 60f);
+        GameObject end = null;
+        Run_Until(() => (end = Find("Boss_12_Skill_3(Clone)")) != null, 3f);
+        Assert.Equal(s.Path.Move_Tile_Num[2].transform.position, end.transform.position);
+        Transform eye = end.GetComponent<Laser_Line>().Target_Tran;
+        Assert.Equal("Boss_RightEye", eye.name);
+        Assert.Same(s.Boss.transform.GetChild(0).GetChild(0), eye.parent);
+
+        // 1.5 s on, a beam from the eye toward the laser's end
+        GameObject beam = null;
+        Run_Until(() => (beam = Find("Boss_12_Skill_4(Clone)")) != null, 2f);
+        Vector3 dir = (end.transform.position - beam.transform.position).normalized;
+        Assert.True((beam.transform.rotation * Vector3.down - dir).sqrMagnitude < 1E-3f);
+        No_Errors();
+    }
+}
