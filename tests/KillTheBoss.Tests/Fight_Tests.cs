@@ -248,4 +248,124 @@ public class Fight_Tests : Game_Test
         Assert.True((beam.transform.rotation * Vector3.down - dir).sqrMagnitude < 1E-3f);
         No_Errors();
     }
+
+    static Stage_Feature_Script Feature(_Stag_Feature kind, string trap = "")
+    {
+        GameObject go = Play_Scene.Obj("Feature_" + kind, null, typeof(Stage_Feature_Script), typeof(SpriteRenderer), typeof(SphereCollider));
+        var f = go.GetComponent<Stage_Feature_Script>();
+        f.Enum_Stage_Feature = kind;
+        f.Trap_Name = trap;
+        f.Trap_Prefab = go;
+        return f;
+    }
+
+    [Fact]
+    public void J37_Stage_hazards()
+    {
+        var s = new Play_Scene(10);
+        s.Support.Etc_Prefab_Array[6] = Bridge_Prefab();
+        s.Start();
+        s.Boss_Skill.enabled = false; // the boss's own skills are J36's
+        Collider player = Col(s.Player), colider = Col(s.Player_Colider);
+
+        // Slow ground: slower while on it, back to 1 when off; thorns: 5 off the health
+        Stage_Feature_Script slow = Feature(_Stag_Feature.Slow), thorn = Feature(_Stag_Feature.Thorn);
+        slow.Stage_Index = 0.6f;
+        slow.gameObject.Activate(); thorn.gameObject.Activate();
+        Host.Send(slow.gameObject, "OnTriggerStay", player);
+        Assert.Equal(0.6f, s.Player_Move.TrapMove_Speed);
+        Host.Send(slow.gameObject, "OnTriggerExit", player);
+        Assert.Equal(1f, s.Player_Move.TrapMove_Speed);
+        Host.Send(thorn.gameObject, "OnTriggerEnter", colider);
+        Assert.Equal(245, s.Player_Hp.Health_CurrentVal);
+
+        // The bridge breaks after the player has crossed it twice: the path is cut at tiles 4-6
+        GameObject bridge = Find("Etc_Obj_1").transform.GetChild(0).gameObject;
+        Host.Send(bridge, "OnTriggerExit", colider);
+        Host.Frame();
+        Assert.NotNull(s.Path.Move_Tile_Num[4].GetComponent<WayPoint_Serve_Script>().Path_Advance);
+        Host.Send(bridge, "OnTriggerExit", colider);
+        Host.Frame();
+        Assert.True(bridge == null);
+        Assert.NotNull(Find("Bridge_Break(Clone)"));
+        Assert.Null(s.Path.Move_Tile_Num[4].GetComponent<WayPoint_Serve_Script>().Path_Advance);
+        Assert.Null(s.Path.Move_Tile_Num[6].GetComponent<WayPoint_Serve_Script>().Path_Backward);
+
+        // Day and night every 20 s: the creating one starts its skill table at dawn and stops it at night
+        Stage_Feature_Script day = Feature(_Stag_Feature.DayNight, "DayNight_Create");
+        var table = day.gameObject.AddComponent<Boss_SkillTable_Script>();
+        table.Enum_Boss = _Boss.Boss_1; table.Enum_Unit = _Unit.Etc_Ene; table.enabled = false;
+        table.Boss_Ani = day.gameObject.AddComponent<Animator>();
+        table.Skill_Prefab = s.Boss_Skill_Prefab.Skill_Prefab;
+        table.Boss_Colider = day.gameObject; table.Map_Tile = s.Path; table.Boss_Voice_Sound = new AudioClip[0];
+        day.gameObject.Activate();
+        SpriteRenderer sky = day.GetComponent<SpriteRenderer>();
+        Host.Run(20.1f);
+        Assert.True(table.enabled);
+        Host.Run(2f);
+        Assert.True(sky.color.a > 0.95f);
+        Host.Run(20f);
+        Assert.False(table.enabled);
+        Host.Run(2f);
+        Assert.True(sky.color.a < 0.05f);
+        No_Errors();
+    }
+
+    [Fact]
+    public void J37_Moving_platform_and_stage_object()
+    {
+        var s = new Play_Scene(10);
+        s.Support.Etc_Prefab_Array[6] = Bridge_Prefab();
+        s.Start();
+        GameObject our4 = Find("Our_ObjPath_4"), our5 = Find("Our_ObjPath_5");
+
+        // A platform that shuttles between two tiles, carries the player and links itself into the path
+        GameObject a = Play_Scene.Obj("Rail_A", null, typeof(WayPoint_Etc_Script), typeof(SphereCollider)).Activate();
+        GameObject b = Play_Scene.Obj("Rail_B", null, typeof(WayPoint_Etc_Script), typeof(SphereCollider)).Activate();
+        a.transform.position = our4.transform.position + new Vector3(0f, 1f, 0f);
+        b.transform.position = our5.transform.position + new Vector3(0f, 1f, 0f);
+        a.GetComponent<WayPoint_Etc_Script>().Path_Advance = b;
+        GameObject p = Play_Scene.Obj("Platform", null, typeof(Entire_Etc_Move), typeof(SphereCollider));
+        p.tag = "Etc_Line";
+        var m = p.GetComponent<Entire_Etc_Move>();
+        m.StageBoss_Speed = 1f; m.StageBoss_DriTime = 2f;
+        m.Advance_Path = "Our_ObjPath_4"; m.Advance_Path2 = "Rail_A";
+        p.transform.position = a.transform.position;
+        p.Activate();
+        Host.Send(a, "OnTriggerEnter", Col(p));
+        Assert.Same(b, m.Path_Advance);
+        Host.Send(p, "OnTriggerEnter", Col(a));
+        Assert.Same(p, our4.GetComponent<WayPoint_Serve_Script>().Path_Advance);
+        Host.Run(1.5f);
+        Assert.Equal(1, m.Direction_Random);
+        Host.Run(2f);
+        Assert.Equal(-1, m.Direction_Random);
+        Host.Run(0.5f);
+        Assert.InRange((p.transform.position - a.transform.position).sqrMagnitude, 0.36f, 0.64f);
+        Assert.True((p.transform.position - b.transform.position).sqrMagnitude < (a.transform.position - b.transform.position).sqrMagnitude);
+        Host.Send(p, "OnTriggerStay", Col(s.Player));
+        Assert.Equal(p.transform.position, s.Player.transform.position);
+        Host.Send(p, "OnTriggerExit", Col(a));
+        Assert.Null(our4.GetComponent<WayPoint_Serve_Script>().Path_Advance);
+
+        // A stage object with its health bar loses health to boss projectiles and breaks
+        GameObject box = Play_Scene.Obj("Stage_Object", null, typeof(Etc_Hpbar_Script), typeof(SphereCollider));
+        box.tag = "Etc_Tag";
+        var hp = box.GetComponent<Etc_Hpbar_Script>();
+        hp.Canvas_Parent_Obj = s.Canvas_Parent; hp.HpBar_Prefab = Play_Scene.Bar_Prefab("Box_Bar");
+        hp.Damage_Text_Prefab = Play_Scene.Text_Prefab("Box_Text"); hp.Health_MaxVal = 150f;
+        box.Activate();
+        Host.Frame();
+        for (int i = 0; i < 2; i++)
+        {
+            GameObject shot = Object.Instantiate(s.Boss_Skill_Prefab.Skill_Prefab[0], new Vector3(0f, 3f, 0f), Quaternion.identity);
+            Host.Frame();
+            Host.Send(shot, "OnTriggerEnter", Col(box));
+            Host.Frame();
+            Assert.True(shot == null);
+            if (i == 0) Assert.InRange(hp.Health_CurrentVal, 150 - 120, 150 - 90);
+        }
+        Assert.True(box == null);
+        No_Errors();
+    }
 }
