@@ -368,4 +368,79 @@ public class Fight_Tests : Game_Test
         Assert.True(box == null);
         No_Errors();
     }
+
+    /// <summary>A player attack of the given damage, started, at the boss.</summary>
+    static GameObject Attack_At(Play_Scene s, int damage, bool big = false)
+    {
+        GameObject a = Object.Instantiate(s.Player_Attack.AttackSpirit_Prfefab[0], new Vector3(0f, -3f, 0f), Quaternion.identity);
+        a.GetComponent<Player_AttackPrefab_Script>().Attack_Damage = damage;
+        a.GetComponent<Player_AttackPrefab_Script>().Big_Text = big;
+        Host.Frame();
+        Host.Send(a, "OnTriggerEnter", Col(s.Boss.transform.GetChild(0).gameObject));
+        return a;
+    }
+
+    [Theory]
+    [InlineData("Easy", "40", 71, 50)]
+    [InlineData("Normal", "70", 58, 80)]
+    [InlineData("Hard", "100", 50, 100)]
+    public void Damage_and_defence_follow_the_difficulty(string level, string defence, int taken, int skill_damage)
+    {
+        var s = new Play_Scene(1, level).Start();
+        Assert.Equal(defence, s.Boss_Defense_Text.text);
+        Attack_At(s, 100);
+        Assert.Equal(1000 - taken, s.Boss_Hp.Health_CurrentVal);
+        GameObject shot = Object.Instantiate(s.Boss_Skill_Prefab.Skill_Prefab[0], new Vector3(0f, 3f, 0f), Quaternion.identity);
+        Host.Frame();
+        Assert.Equal(skill_damage, shot.GetComponent<Boss_SkillPrefab_Script>().Skill_Damage);
+        No_Errors();
+    }
+
+    [Fact]
+    public void Crits_and_dodges()
+    {
+        PlayerPrefs.SetInt("Raid Value", 10001);   // every attack a critical
+        PlayerPrefs.SetInt("Deadly Value", 200);   // at twice the damage
+        PlayerPrefs.SetInt("Chance rabbit Value", 10001); // every projectile dodged
+        var s = new Play_Scene(1).Start();
+        Input.Set_Axis("Horizontal", 1f);
+        GameObject attack = null;
+        Run_Until(() => (attack = Find("AttackSpirit_0(Clone)")) != null, 1f);
+        Assert.Equal(2 * 10, attack.GetComponent<Player_AttackPrefab_Script>().Attack_Damage);
+        Input.Set_Axis("Horizontal", 0f);
+        Attack_At(s, 40, true);
+        Assert.Equal(980, s.Boss_Hp.Health_CurrentVal);
+        Assert.Contains("CRITICAL", Find("Boss_Big_Text(Clone)").GetComponent<Text>().text);
+
+        GameObject shot = Object.Instantiate(s.Boss_Skill_Prefab.Skill_Prefab[0], new Vector3(0f, 3f, 0f), Quaternion.identity);
+        Host.Frame();
+        Host.Send(shot, "OnTriggerEnter", Col(s.Player_Colider));
+        Assert.Equal(new[] { 250, 160 }, new[] { s.Player_Hp.Health_CurrentVal, s.Player_Hp.Barrier_CurrentVal });
+        Assert.Equal("Miss", Find("Player_Miss_Text(Clone)").GetComponent<Text>().text);
+        No_Errors();
+    }
+
+    [Fact]
+    public void Death_stops_the_fight_and_time_out_loses()
+    {
+        var s = new Play_Scene(1).Start();
+        s.Player_Hp.Health_CurrentVal = 0;
+        Host.Frame();
+        Assert.True(s.PlayManager.Player_Ani.GetBool("Player_Death"));
+        Assert.False(s.Player_Move.enabled);
+        Assert.False(s.Boss_Skill.enabled);
+        Assert.False(s.Player_Colider.GetComponent<CapsuleCollider>().enabled);
+        Host.Run(1.1f);
+        Assert.True(s.PlayManager.Restart_Popup_Obj.activeSelf);
+        Assert.False(s.PlayManager.Game_Lose);
+
+        Host.Reset();
+        var t = new Play_Scene(1).Start();
+        t.PlayManager.PlayTime_Val = 1;
+        Host.Run(2.5f);
+        Assert.Equal("0", t.PlayManager.PlayTime_Text.text);
+        Assert.True(t.PlayManager.Game_Lose);
+        Assert.False(t.PlayManager.Game_Victory);
+        Assert.False(t.Player_Move.enabled);
+    }
 }
