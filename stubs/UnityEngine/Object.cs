@@ -95,7 +95,9 @@ namespace UnityEngine
                 bool engine_type = t.Assembly == typeof(Object).Assembly;
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
+#pragma warning disable SYSLIB0050 // Unity's [NonSerialized] is what marks a field Instantiate does not copy
                     if ((f.Attributes & FieldAttributes.NotSerialized) != 0 || f.IsInitOnly) continue;
+#pragma warning restore SYSLIB0050
                     if (!engine_type && !f.IsPublic) continue;
                     object value = f.GetValue(from);
                     if (Copy_Value(value, f.FieldType, map, engine, out object copied)) f.SetValue(to, copied);
