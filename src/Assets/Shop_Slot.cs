@@ -41,7 +41,7 @@ public class Shop_Slot : MonoBehaviour
     void Start()
     {
         // Loaded shop : a card without item was bought
-        Shop_Manager Shop_Manager_Script = Shop_Manager_Link();
+        Shop_Manager Shop_Manager_Script = FindObjectOfType<Shop_Manager>();
         if (IsEmpty && Shop_Manager_Script != null && Shop_Manager_Script.allSlots_Base != null && Shop_Manager_Script.allSlots_Base.Contains(gameObject))
         {
             SoldOut_Card();
@@ -128,7 +128,7 @@ public class Shop_Slot : MonoBehaviour
         ClearSlot();
         SoldOut_Card();
 
-        Shop_Manager Shop_Manager_Script = Shop_Manager_Link();
+        Shop_Manager Shop_Manager_Script = FindObjectOfType<Shop_Manager>();
         if (Shop_Manager_Script != null)
         {
             Shop_Manager_Script.SaveInventory();
@@ -141,7 +141,7 @@ public class Shop_Slot : MonoBehaviour
     {
         if (IsEmpty) { return; }
 
-        Shop_Manager Shop_Manager_Script = Shop_Manager_Link();
+        Shop_Manager Shop_Manager_Script = FindObjectOfType<Shop_Manager>();
         if (Shop_Manager_Script == null || Shop_Manager_Script.allSlots_Base == null || !Shop_Manager_Script.allSlots_Base.Contains(gameObject)) { return; }
 
         Shop_Manager_Script.Current_Slot = Slot_Num;
@@ -164,34 +164,6 @@ public class Shop_Slot : MonoBehaviour
         {
             Slot_Button.enabled = false;
         }
-    }
-
-    // Shop_Manager of this scene : above the card, else anywhere under its root
-    private Shop_Manager Shop_Manager_Link()
-    {
-        Transform Temp_Tran = transform;
-        while (Temp_Tran.parent != null)
-        {
-            Shop_Manager Temp_Found = Temp_Tran.GetComponent<Shop_Manager>();
-            if (Temp_Found != null) { return Temp_Found; }
-            Temp_Tran = Temp_Tran.parent;
-        }
-
-        return Find_InChildren(Temp_Tran);
-    }
-
-    private Shop_Manager Find_InChildren(Transform Temp_Tran)
-    {
-        Shop_Manager Temp_Found = Temp_Tran.GetComponent<Shop_Manager>();
-        if (Temp_Found != null) { return Temp_Found; }
-
-        for (int i = 0; i < Temp_Tran.childCount; i++)
-        {
-            Temp_Found = Find_InChildren(Temp_Tran.GetChild(i));
-            if (Temp_Found != null) { return Temp_Found; }
-        }
-
-        return null;
     }
     #endregion Etc
 }

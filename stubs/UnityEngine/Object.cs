@@ -38,6 +38,14 @@ namespace UnityEngine
             if (go != null) go.transform.Root_Object.kept_on_load = true;
         }
 
+        /// <summary>The first active component of that type in the scene, or null.</summary>
+        public static T FindObjectOfType<T>() where T : Object
+        {
+            foreach (GameObject go in Host.objects)
+                if (go.activeInHierarchy && go.GetComponent<T>() is T found) return found;
+            return null;
+        }
+
         public static T Instantiate<T>(T original) where T : Object
         {
             return Clone(original, null);

@@ -83,7 +83,7 @@ public class Reward_Slot : MonoBehaviour
     // Choose : this card is the reward (one choice, again after a paid shuffle)
     public void SlotSelect_Button()
     {
-        PlayReward PlayReward_Script = PlayReward_Link();
+        PlayReward PlayReward_Script = FindObjectOfType<PlayReward>();
         if (PlayReward_Script == null || !PlayReward_Script.Card_Select_Bool || IsEmpty) { return; }
 
         int Card_Index = PlayReward_Script.allSlots_Base.IndexOf(gameObject);
@@ -107,34 +107,4 @@ public class Reward_Slot : MonoBehaviour
         }
     }
     #endregion Button
-
-    #region Etc
-    // PlayReward of this scene : above the card, else anywhere under its root
-    private PlayReward PlayReward_Link()
-    {
-        Transform Temp_Tran = transform;
-        while (Temp_Tran.parent != null)
-        {
-            PlayReward Temp_Found = Temp_Tran.GetComponent<PlayReward>();
-            if (Temp_Found != null) { return Temp_Found; }
-            Temp_Tran = Temp_Tran.parent;
-        }
-
-        return Find_InChildren(Temp_Tran);
-    }
-
-    private PlayReward Find_InChildren(Transform Temp_Tran)
-    {
-        PlayReward Temp_Found = Temp_Tran.GetComponent<PlayReward>();
-        if (Temp_Found != null) { return Temp_Found; }
-
-        for (int i = 0; i < Temp_Tran.childCount; i++)
-        {
-            Temp_Found = Find_InChildren(Temp_Tran.GetChild(i));
-            if (Temp_Found != null) { return Temp_Found; }
-        }
-
-        return null;
-    }
-    #endregion Etc
 }

@@ -137,7 +137,7 @@ public class Inven_Slot : MonoBehaviour
     // Select : the slot becomes the current slot of the bag
     public void SlotSelect_Button()
     {
-        Inventory Inventory_Script = Inventory_Link();
+        Inventory Inventory_Script = FindObjectOfType<Inventory>();
         if (Inventory_Script == null) { return; }
 
         int Slot_Index = Inventory_Script.allSlots_Base.IndexOf(gameObject);
@@ -156,8 +156,8 @@ public class Inven_Slot : MonoBehaviour
             return;
         }
 
-        Inventory Inventory_Script = Inventory_Link();
-        ItemDetail ItemDetail_Script = ItemDetail_Link(Inventory_Script);
+        Inventory Inventory_Script = FindObjectOfType<Inventory>();
+        ItemDetail ItemDetail_Script = FindObjectOfType<ItemDetail>();
         if (ItemDetail_Script == null) { return; }
 
         bool Rock_Bool = Inventory_Script != null && Inventory_Script.allSlots_Base.Contains(gameObject);
@@ -170,7 +170,7 @@ public class Inven_Slot : MonoBehaviour
     // Empty : nothing in the detail panel
     public void SlotEmpty_Button()
     {
-        ItemDetail ItemDetail_Script = ItemDetail_Link(Inventory_Link());
+        ItemDetail ItemDetail_Script = FindObjectOfType<ItemDetail>();
         if (ItemDetail_Script == null) { return; }
 
         ItemDetail_Script.DetailText_Empty();
@@ -193,66 +193,6 @@ public class Inven_Slot : MonoBehaviour
         {
             Temp_Image.sprite = Temp_Item.spriteNeutral;
         }
-    }
-
-    // Inventory of this scene : above the slot, else anywhere under its root
-    private Inventory Inventory_Link()
-    {
-        Inventory Inventory_Script = Find_InScene<Inventory>();
-
-        if (Inventory_Script == null)
-        {
-            ItemDetail ItemDetail_Script = Find_InScene<ItemDetail>();
-            if (ItemDetail_Script != null && ItemDetail_Script.BaseInven_Panel != null)
-            {
-                Inventory_Script = ItemDetail_Script.BaseInven_Panel.GetComponent<Inventory>();
-            }
-        }
-
-        return Inventory_Script;
-    }
-
-    private ItemDetail ItemDetail_Link(Inventory Inventory_Script)
-    {
-        if (Inventory_Script != null && Inventory_Script.ItemDetail != null)
-        {
-            return Inventory_Script.ItemDetail;
-        }
-
-        ItemDetail ItemDetail_Script = Find_InScene<ItemDetail>();
-        if (Inventory_Script != null)
-        {
-            Inventory_Script.ItemDetail = ItemDetail_Script;
-        }
-
-        return ItemDetail_Script;
-    }
-
-    private T Find_InScene<T>() where T : Component
-    {
-        Transform Temp_Tran = transform;
-        while (Temp_Tran.parent != null)
-        {
-            T Temp_Found = Temp_Tran.GetComponent<T>();
-            if (Temp_Found != null) { return Temp_Found; }
-            Temp_Tran = Temp_Tran.parent;
-        }
-
-        return Find_InChildren<T>(Temp_Tran);
-    }
-
-    private T Find_InChildren<T>(Transform Temp_Tran) where T : Component
-    {
-        T Temp_Found = Temp_Tran.GetComponent<T>();
-        if (Temp_Found != null) { return Temp_Found; }
-
-        for (int i = 0; i < Temp_Tran.childCount; i++)
-        {
-            Temp_Found = Find_InChildren<T>(Temp_Tran.GetChild(i));
-            if (Temp_Found != null) { return Temp_Found; }
-        }
-
-        return null;
     }
 
     // Hex Conversion
