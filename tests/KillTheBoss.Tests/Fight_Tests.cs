@@ -369,6 +369,116 @@ public class Fight_Tests : Game_Test
         No_Errors();
     }
 
+    [Fact]
+    public void J37_Smog_cave_and_railway()
+    {
+        // Smog (as stage 16's prefab 8, at the centre): one of its three clouds from the left edge every 5 s, drifting right
+        var s = new Play_Scene(16);
+        GameObject smog = Host.Prefab("Smog");
+        var f = smog.AddComponent<Stage_Feature_Script>();
+        f.Enum_Stage_Feature = _Stag_Feature.Smog;
+        f.Map_Create_Prefab = new GameObject[3];
+        for (int i = 0; i < 3; i++)
+        {
+            f.Map_Create_Prefab[i] = Play_Scene.Skill_Prefab("Smog_" + i);
+            f.Map_Create_Prefab[i].GetComponent<Boss_SkillPrefab_Script>().DeadLimit = new Vector2(9f, 5f);
+        }
+        s.Support.Etc_Prefab_Array[8] = smog;
+        s.Start();
+        s.Boss_Skill.enabled = false;
+        System.Func<GameObject> cloud = () => Find("Smog_0(Clone)") ?? Find("Smog_1(Clone)") ?? Find("Smog_2(Clone)");
+        GameObject first = cloud();
+        Vector3 at = first.transform.position;
+        float speed = first.GetComponent<Boss_SkillPrefab_Script>().Skill_Speed;
+        Assert.Equal(new Vector3(-8f, at.y, -0.5f), at);
+        Assert.InRange(at.y, -3.6f, 3.7f);
+        Assert.InRange(speed, 0.3f, 0.6f);
+        Assert.Equal(90f, first.transform.rotation.eulerAngles.z, 3);
+        first.name = "Cloud_1";
+        Host.Run(4.8f);
+        Assert.Null(cloud());
+        Assert.InRange(first.transform.position.x - at.x, speed * 4.7f, speed * 4.9f);
+        Assert.Equal(at.y, first.transform.position.y, 3);
+        Run_Until(() => cloud() != null, 0.5f);
+        Assert.InRange(Time.timeSinceLevelLoad, 5f, 5.1f);
+        No_Errors();
+
+        // Cave (as stage 22's prefab 12, four of them): a hit by a weapon or a boss projectile puts its light out and darkens all;
+        // the light comes back 0.02 a tenth of a second while the dark fades 4 of 255 a step
+        Host.Reset();
+        s = new Play_Scene(22);
+        GameObject cave = Host.Prefab("Cave");
+        cave.AddComponent<SphereCollider>();
+        f = cave.AddComponent<Stage_Feature_Script>();
+        f.Enum_Stage_Feature = _Stag_Feature.Cave;
+        f.Map_Create_Prefab = new[] { Host.Prefab("Light", cave.transform), Host.Prefab("Dark", cave.transform) };
+        f.Map_Create_Prefab[1].AddComponent<SpriteRenderer>();
+        s.Support.Etc_Prefab_Array[12] = cave;
+        s.Start();
+        s.Boss_Skill.enabled = false;
+        Transform cave_obj = Find("Etc_Obj_1").transform.GetChild(0), light = cave_obj.GetChild(0);
+        SpriteRenderer dark = cave_obj.GetChild(1).GetComponent<SpriteRenderer>();
+        Assert.Equal(new Vector3(1f, 1f, 1f), light.localScale);
+        Assert.Equal(0f, dark.color.a);
+        Host.Send(cave_obj.gameObject, "OnTriggerEnter", Col(s.Player_Colider)); // the player's body: nothing
+        Assert.Equal(1f, light.localScale.x);
+        GameObject shot = Object.Instantiate(s.Boss_Skill_Prefab.Skill_Prefab[0], new Vector3(0f, 3f, 0f), Quaternion.identity);
+        shot.tag = "Enemy_Common_Offset";
+        Host.Send(cave_obj.gameObject, "OnTriggerEnter", Col(shot));
+        Assert.Equal(new Vector3(0f, 0f, 1f), light.localScale);
+        Assert.Equal(1f, dark.color.a);
+        Host.Run(1f);
+        int steps = (int)System.Math.Round(light.localScale.x / 0.02f);
+        Assert.InRange(steps, 7, 10);
+        Assert.Equal((255 - 4 * steps) / 255f, dark.color.a, 4);
+        Host.Run(6f);
+        Assert.Equal(new Vector3(1f, 1f, 1f), light.localScale);
+        Assert.True(dark.color.a < 0.25f);
+        No_Errors();
+
+        // Railway (stage 25): every 10 s from 5 s a car leaves the rail's first tile (20) down the line, its own
+        // wandering cancelled; it faces the tile it heads for and is gone at the line's end (tile 27)
+        Host.Reset();
+        s = new Play_Scene(25);
+        GameObject car = Host.Prefab("Rail_Car");
+        car.tag = "Enemy_Line";
+        car.AddComponent<SphereCollider>();
+        car.AddComponent<Entire_Enemy_Move>().StageBoss_DriTime = 2f;
+        f = car.AddComponent<Stage_Feature_Script>();
+        f.Enum_Stage_Feature = _Stag_Feature.Railway;
+        f.Trap_Name = "Rail_Wheel";
+        Host.Prefab("Wheel", car.transform).AddComponent<Entire_AutoLook>().Enum_Unit = _Unit.Monster;
+        GameObject rail = Host.Prefab("Railway");
+        f = rail.AddComponent<Stage_Feature_Script>();
+        f.Enum_Stage_Feature = _Stag_Feature.Railway;
+        f.Trap_Prefab = car;
+        s.Support.Etc_Prefab_Array[13] = rail;
+        s.Start();
+        s.Boss_Skill.enabled = false;
+        GameObject[] tiles = s.Path.Move_Tile_Num;
+        Run_Until(() => (car = Find("Rail_Car(Clone)")) != null, 5.1f);
+        Assert.InRange(Time.timeSinceLevelLoad, 5f, 5.1f);
+        Assert.Equal(tiles[20].transform.position, car.transform.position);
+        var move = car.GetComponent<Entire_Enemy_Move>();
+        speed = move.Random_Speed;
+        Assert.InRange(speed, 0.5f, 1.8f);
+        Assert.Equal(-1, move.Direction_Random);
+        Host.Send(tiles[20], "OnTriggerEnter", Col(car));
+        float gap = Mathf.Sqrt((tiles[21].transform.position - car.transform.position).sqrMagnitude);
+        Host.Run(0.3f);
+        Assert.Same(tiles[21].transform, car.transform.GetChild(0).GetComponent<Entire_AutoLook>().Target_Pos);
+        Assert.Equal(gap - speed * 0.3f, Mathf.Sqrt((tiles[21].transform.position - car.transform.position).sqrMagnitude), 3);
+        Host.Run(1.5f);
+        Assert.Equal(-1, move.Direction_Random);
+        Assert.Equal(speed, move.Random_Speed);
+        Host.Send(tiles[27], "OnTriggerEnter", Col(car));
+        Host.Frame();
+        Assert.True(car == null);
+        Run_Until(() => Find("Rail_Car(Clone)") != null, 10f);
+        Assert.InRange(Time.timeSinceLevelLoad, 15f, 15.1f);
+        No_Errors();
+    }
+
     /// <summary>A player attack of the given damage, started, at the boss.</summary>
     static GameObject Attack_At(Play_Scene s, int damage, bool big = false)
     {
