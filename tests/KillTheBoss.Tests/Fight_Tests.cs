@@ -17,8 +17,7 @@ public class Fight_Tests : Game_Test
         for (float t = 0f; t < most && !done(); t += 1f / 30f) Host.Frame();
         Assert.True(done());
     }
-    /// <summary>The game's errors, less those of the reward box, whose fields the reward jobs fill.</summary>
-    static void No_Errors() { Assert.Empty(Host.Errors.Where(e => !e.StackTrace.Contains("PlayReward"))); }
+    static void No_Errors() { Assert.Empty(Host.Errors); }
 
     /// <summary>A bridge tile (stage 10-12 structure): health shared with Enemy_Hpbar_Script, Stage_Feature_Script Bridge.</summary>
     static GameObject Bridge_Prefab()

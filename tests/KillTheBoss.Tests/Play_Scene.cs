@@ -156,7 +156,7 @@ public class Play_Scene
         PlayManager.Blue_Revive_Gauge = Obj("Blue_Revive_Gauge", PlayManager.Restart_Popup_Obj.transform, typeof(Image)).GetComponent<Image>();
         for (int i = 0; i < 3; i++) PlayManager.StageLevel_Post[i] = Obj("StageLevel_Post_" + i, hud, false);
 
-        // The reward box (inactive until the game ends; issue J40 fills its fields) and the potion/combo/skill HUD
+        // The reward box (inactive until the game ends; its parts in Reward_Parts) and the potion/combo/skill HUD
         PlayManager.Game_RewardObj = Obj("Game_Reward", hud, false, typeof(PlayReward), typeof(AudioSource));
         Reward = PlayManager.Game_RewardObj.GetComponent<PlayReward>();
         Reward.enabled = false;
@@ -186,6 +186,7 @@ public class Play_Scene
         Etc.Player_Skill_ani_Deepen = Obj("Skill_Button_Deepen", Etc.Skill_Deepen_Obj.transform, typeof(Animator), typeof(Button)).GetComponent<Animator>();
         Etc.Player_Potion_Base_Prefab = Effect_Prefab("Player_Potion_Base");
         Etc.WayTrap_Obj = Host.Prefab("WayTrap");
+        Etc.Skill_No1_Prefab = Effect_Prefab("Skill_No1"); Etc.Skill_No8_Prefab = Effect_Prefab("Skill_No8");
 
         // SceneSupport_Auto and what it reaches
         Support_Obj = Obj("SceneSupport", null, typeof(SceneSupport_Auto), typeof(SpriteRenderer));
@@ -207,10 +208,78 @@ public class Play_Scene
         GameObject tutorial = Host.Prefab("Tutorial");
         tutorial.AddComponent<Tutorial_Script>().Point_Prefab = Host.Prefab("Tutorial_Point");
         tutorial.GetComponent<Tutorial_Script>().Boss_Attack_Prefab = Host.Prefab("Tutorial_Boss_Attack");
+        Host.Prefab("Glow", tutorial.GetComponent<Tutorial_Script>().Point_Prefab.transform).AddComponent<Animator>();
         Support.Etc_Prefab_Array[0] = tutorial;
+        GameObject rock = Support.Etc_Prefab_Array[3] = Host.Prefab("Stage_3_Rock"); // stage 3's three stage objects
+        var rock_hp = rock.AddComponent<Enemy_Hpbar_Script>();
+        rock_hp.Enum_Unit = _Unit.Etc_Ene; rock_hp.Health_MaxVal = 100f;
+        rock_hp.HpBar_Prefab = Bar_Prefab("Rock_Bar"); rock_hp.Damage_Text_Prefab = Text_Prefab("Rock_Text");
+        Reward_Parts();
 
         Boss_Prefab = Make_Boss(stage);
         Host.Register_Prefab("Play_Resources/Boss_Prefab/Boss_Obj_Group(Boss_" + stage + ")", Boss_Prefab);
+    }
+
+    /// <summary>The result window's parts: the result box (the boss's portrait and name copied from the HUD, records,
+    /// experience, rank, gold, stars), the reward box with three cards, the Yes/No and notice popups, and the item
+    /// prefabs of Play_Resources/Item_Prefab the cards load.</summary>
+    void Reward_Parts()
+    {
+        Transform rb = PlayManager.Game_RewardObj.transform, result = Obj("Result_Box", rb, typeof(Image), typeof(Animator)).transform;
+        Reward.Item_Create = rb.gameObject.AddComponent<Item_Create>();
+        Reward.Result_Box = result.gameObject;
+        Reward.ResultBoxImage = result.GetComponent<Image>();
+        Reward.Result_Box_ani = result.GetComponent<Animator>();
+        Reward.Original_Boss_Picture = Support.Boss_Picture;
+        Reward.Original_Boss_Name = PlayManager.BossName_Text;
+        Reward.ResultTextImage = UI_Image("Result_Text", result);
+        Reward.Boss_Picture = UI_Image("Boss_Picture", result);
+        Reward.Boss_Name = UI_Text("Boss_Name", result);
+        Reward.Star_Obj = Obj("Star", result, false, typeof(Image));
+        Reward.Clear_CutOjb = Obj("Clear_Cut", result, false);
+        for (int i = 0; i < 3; i++) Reward.Record_Text_Array[i] = UI_Text("Record_Name_" + i, result);
+        Reward.Record_Text_1 = UI_Text("Record_1", result);
+        Reward.Record_Text_2 = UI_Text("Record_2", result);
+        Reward.Record_Text_3 = UI_Text("Record_3", result);
+        Reward.Exp_Gauge_BackImage = UI_Image("Exp_Back", result);
+        Reward.Exp_Gauge_Image = UI_Image("Exp_Gauge", result);
+        Reward.Total_Exp_Text = UI_Text("Total_Exp", result);
+        Reward.Plus_Exp_Text = UI_Text("Plus_Exp", result);
+        Reward.Result_RankSprite = UI_Image("Rank", result);
+        Reward.Result_Gold_Text = UI_Text("Gold", result);
+        Reward.Result_BonusGold_Text = UI_Text("Bonus_Gold", result);
+        Reward.Touch_ResultMent_Text = UI_Text("Touch_Result", result);
+        foreach (Sprite[] sprites in new[] { Reward.ResultBoxSprite, Reward.ResultTextSprite, Reward.Star_Sprite, Reward.Exp_Gauge_Sprite, Reward.Rank_Sprite, Reward.slotSprite })
+            for (int i = 0; i < sprites.Length; i++) sprites[i] = new Sprite();
+
+        Transform box = (Reward.Reward_Box = Obj("Reward_Box", rb, false, typeof(Animator))).transform;
+        Reward.Reward_Box_ani = box.GetComponent<Animator>();
+        Reward.Touch_RewardMent_Text = UI_Text("Touch_Reward", box);
+        Reward.Onemore_Text = UI_Text("OneMore_Text", box);
+        Reward.OneMore_Dia = Obj("OneMore_Dia", box);
+        Reward.allSlots_Base = new System.Collections.Generic.List<GameObject>();
+        for (int i = 0; i < 3; i++)
+        {
+            GameObject card = Obj("Card_" + i, box, typeof(Image), typeof(Button), typeof(Animator), typeof(Reward_Slot));
+            UI_Image("ItemImage", card.transform);
+            UI_Text("ItemValue", card.transform);
+            Reward.allSlots_Base.Add(card);
+        }
+        Reward.Popup_Obj = Obj("Popup", rb, false);
+        Reward.YesNo_Popup = Obj("YesNo_Popup", Reward.Popup_Obj.transform, false);
+        Obj("Yes_Button", Reward.YesNo_Popup.transform, typeof(Image), typeof(Button));
+        Reward.YesNo_Text = UI_Text("YesNo_Text", Reward.YesNo_Popup.transform);
+        Reward.Notice_Popup = Obj("Notice_Popup", Reward.Popup_Obj.transform, false);
+        Reward.Notice_Text = UI_Text("Notice_Text", Reward.Notice_Popup.transform);
+        Reward.Loading_Text = UI_Text("Loading_Text", rb);
+
+        for (int t = 0; t < 4; t++)
+            for (int n = 0; n < 36; n++)
+            {
+                Item item = Host.Prefab((WeaponType)t + "-" + (WeaponName)n).AddComponent<Item>();
+                item.Type = (WeaponType)t; item.Name = (WeaponName)n; item.spriteNeutral = new Sprite();
+                Host.Register_Prefab("Play_Resources/Item_Prefab/" + (t + 1) + "_" + (WeaponType)t + "_Item/" + item.gameObject.name, item.gameObject);
+            }
     }
 
     /// <summary>Loads the scene as Unity does: every root object active, then one frame (Awake, Start).</summary>
@@ -342,6 +411,7 @@ public class Play_Scene
     public static GameObject Obj(string name, Transform parent, params Type[] components) { return Obj(name, parent, true, components); }
 
     static Text UI_Text(string name, Transform parent) { return Obj(name, parent, typeof(Text)).GetComponent<Text>(); }
+    static Image UI_Image(string name, Transform parent) { return Obj(name, parent, typeof(Image)).GetComponent<Image>(); }
 
     static Door_Script Door_Of_Scene()
     {
