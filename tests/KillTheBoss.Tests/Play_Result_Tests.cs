@@ -277,7 +277,7 @@ public class Play_Result_Tests : Game_Test
         Host.Run(2f);
         Assert.StartsWith("Stage 3, player line", Said(talk.Instantiate_PlayerTalk));
         s.Player.transform.position = new Vector3(1f, 1f, 0f);
-        talk.Boss_Obj.transform.position = new Vector3(-3f, -2f, 0f);
+        s.Boss.transform.position = new Vector3(-3f, -2f, 0f);
         Host.Run(0.5f);
         Assert.Same(talk.TalkBox_Sprite[0], talk.Instantiate_PlayerTalk.GetComponent<Image>().sprite);
         Assert.Same(talk.TalkBox_Sprite[2], talk.Instantiate_BossTalk.GetComponent<Image>().sprite);
@@ -289,7 +289,7 @@ public class Play_Result_Tests : Game_Test
     {
         // Stage 3 on Easy, boss 1000 at defence 40, player at 250: score = 1131 + 2 x time left - 2.3 x damage taken;
         // S >= 1100, A >= 900, B >= 650, C >= 250
-        int[,] fights = { { 0, 0 }, { 0, 20 }, { 10, 120 }, { 0, 300 }, { 0, 390 } };
+        int[,] fights = { { 0, 0 }, { 0, 20 }, { 10, 200 }, { 0, 350 }, { 0, 390 } };
         int[] stars = { 3, 3, 2, 1, 1 };
         string[] records = { "_SLank", "_ALank", "_BLank", "_CLank", "_DLank" };
         for (int i = 0; i < 5; i++)
@@ -306,7 +306,7 @@ public class Play_Result_Tests : Game_Test
         // A better rank raises the stars kept; a worse one keeps them
         PlayerPrefs.SetInt("3EasyClear", 3);
         Host.Reset();
-        Result_Of(new Play_Scene(3, "Easy"), 10, 120);
+        Result_Of(new Play_Scene(3, "Easy"), 10, 200);
         Assert.Equal(3, PlayerPrefs.GetInt("3EasyClear"));
         Assert.Empty(Host.Errors);
     }

@@ -129,6 +129,7 @@ public class Play_Scene
         Talk.Talk_Prefab.AddComponent(typeof(RectTransform));
         Talk.Talk_Prefab.AddComponent<Image>();
         Host.Prefab("TalkText", Talk.Talk_Prefab.transform).AddComponent<Text>();
+        for (int i = 0; i < 4; i++) Talk.TalkBox_Sprite[i] = new Sprite();
         Transform hud = Canvas.transform;
         PlayManager.Player_Move = Player;
         PlayManager.Player_Attack = Player_Colider;
