@@ -51,6 +51,27 @@ public abstract class Game_Test
         return Make(name, parent, typeof(T)).Activate().GetComponent<T>();
     }
 
+    static readonly int[] Spears = { 6, 7, 8, 12, 17, 21, 25, 31, 32, 33, 35, 42, 43, 50, 51, 55, 62, 63, 64, 68, 73, 74, 78, 84, 85, 89, 95, 96, 100, 106, 107, 108, 112 };
+    static readonly int[] Axes = { 5, 11, 14, 16, 20, 22, 24, 29, 30, 36, 40, 41, 44, 48, 49, 56, 60, 61, 67, 71, 72, 75, 79, 82, 83, 90, 93, 94, 97, 101, 104, 105, 111 };
+
+    /// <summary>The item prefabs as the game loads them, Play_Resources/Item_Prefab/&lt;n&gt;_&lt;Type&gt;_Item/&lt;Type&gt;-No_k:
+    /// 112 of each gear and 31 materials, each an Item with its Type, Name and Sort (the swords' sorts as
+    /// Player_AttackTable_Script lists them).</summary>
+    internal static void Register_Items()
+    {
+        for (int t = 0; t < 4; t++)
+            for (int k = 1; k <= (t < 3 ? 112 : 31); k++)
+            {
+                string name = (WeaponType)t + "-No_" + k, path = "Play_Resources/Item_Prefab/" + (t + 1) + "_" + (WeaponType)t + "_Item/" + name;
+                Item item = Host.Prefab(name).AddComponent<Item>();
+                item.Type = (WeaponType)t;
+                item.Name = (WeaponName)(k - 1);
+                item.Sort = t > 0 ? WeaponSort.Sword : Array.IndexOf(Spears, k) >= 0 ? WeaponSort.Spear : Array.IndexOf(Axes, k) >= 0 ? WeaponSort.Ax : WeaponSort.Sword;
+                item.spriteNeutral = Resources.Load<Sprite>(path);
+                Host.Register_Prefab(path, item.gameObject);
+            }
+    }
+
     /// <summary>The door every scene holds: inactive, with its loading text.</summary>
     protected static Door_Script Make_Door()
     {

@@ -59,25 +59,6 @@ public class Inventory_Tests : Game_Test
         Host.Frame();
     }
 
-    // Item prefabs as the game loads them: Play_Resources/Item_Prefab/<n>_<Type>_Item/<Type>-No_k.
-    static void Register_Items()
-    {
-        string[] types = { "Sword", "Shield", "Armor", "Materials" };
-        WeaponSort S = WeaponSort.Sword, P = WeaponSort.Spear, A = WeaponSort.Ax;
-        WeaponSort[] sword_sorts = { S, S, S, S, A, P, P, P, S, S, A, P };
-        for (int t = 0; t < 4; t++)
-            for (int k = 1; k <= (t == 3 ? 31 : 12); k++)
-            {
-                string path = "Play_Resources/Item_Prefab/" + (t + 1) + "_" + types[t] + "_Item/" + types[t] + "-No_" + k;
-                Item item = Host.Prefab(types[t] + "-No_" + k).AddComponent<Item>();
-                item.Type = (WeaponType)t;
-                item.Name = (WeaponName)(k - 1);
-                item.Sort = t == 0 ? sword_sorts[k - 1] : S;
-                item.spriteNeutral = Resources.Load<Sprite>(path);
-                Host.Register_Prefab(path, item.gameObject);
-            }
-    }
-
     // A slot prefab: Image, Inven_Slot, Button (onClick: select, detail), children number, "ItemImage", value text.
     static GameObject Slot_Prefab(string name)
     {

@@ -274,13 +274,7 @@ public class Play_Scene
         Reward.Notice_Text = UI_Text("Notice_Text", Reward.Notice_Popup.transform);
         Reward.Loading_Text = UI_Text("Loading_Text", rb);
 
-        for (int t = 0; t < 4; t++)
-            for (int n = 0; n < 36; n++)
-            {
-                Item item = Host.Prefab((WeaponType)t + "-" + (WeaponName)n).AddComponent<Item>();
-                item.Type = (WeaponType)t; item.Name = (WeaponName)n; item.spriteNeutral = new Sprite();
-                Host.Register_Prefab("Play_Resources/Item_Prefab/" + (t + 1) + "_" + (WeaponType)t + "_Item/" + item.gameObject.name, item.gameObject);
-            }
+        Game_Test.Register_Items();
     }
 
     /// <summary>Loads the scene as Unity does: every root object active, then one frame (Awake, Start).</summary>

@@ -14,24 +14,6 @@ public class Shop_Tests : Game_Test
     Shop_Manager Shop;
     GameObject Yes;
 
-    static readonly string[] Item_Folders = { "1_Sword_Item/Sword", "2_Shield_Item/Shield", "3_Armor_Item/Armor", "4_Materials_Item/Materials" };
-
-    /// <summary>The item prefabs of Resources/Play_Resources/Item_Prefab (112 of each gear, 31 materials).</summary>
-    static void Register_Items()
-    {
-        for (int t = 0; t < 4; t++)
-            for (int n = 1; n <= (t < 3 ? 112 : 31); n++)
-            {
-                string path = "Play_Resources/Item_Prefab/" + Item_Folders[t] + "-No_" + n;
-                Item item = Host.Prefab(path.Substring(path.LastIndexOf('/') + 1)).AddComponent<Item>();
-                item.Type = (WeaponType)t;
-                item.Name = (WeaponName)(n - 1);
-                item.Sort = (WeaponSort)(n % 3);
-                item.spriteNeutral = Resources.Load<Sprite>(path);
-                Host.Register_Prefab(path, item.gameObject);
-            }
-    }
-
     /// <summary>A shop card: back and faces, item image, value and price; its Button calls its own Slot_Click.</summary>
     static GameObject Card_Prefab()
     {
