@@ -77,22 +77,7 @@ public class Shop_Slot : MonoBehaviour
         if (Value_Tran != null && Value_Tran.GetComponent<Text>() != null)
         {
             Text Value_Text = Value_Tran.GetComponent<Text>();
-            if (IsEmpty)
-            {
-                Value_Text.text = string.Empty;
-            }
-            else if (Shop_Item.Type == WeaponType.Materials || Shop_Item.Type == WeaponType.Etc)
-            {
-                Value_Text.text = "x" + Temp_Value;
-            }
-            else if (Temp_Value == "0")
-            {
-                Value_Text.text = string.Empty;
-            }
-            else
-            {
-                Value_Text.text = "+" + Temp_Value;
-            }
+            Value_Text.text = Inven_Slot.Value_Label(Shop_Item, Temp_Value);
         }
 
         // Price (Item_Value_Keyin is done before)

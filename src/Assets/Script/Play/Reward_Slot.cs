@@ -44,22 +44,7 @@ public class Reward_Slot : MonoBehaviour
         if (Value_Tran == null || Value_Tran.GetComponent<Text>() == null) { return; }
 
         Text Value_Text = Value_Tran.GetComponent<Text>();
-        if (IsEmpty)
-        {
-            Value_Text.text = string.Empty;
-        }
-        else if (Reward_Item.Type == WeaponType.Materials || Reward_Item.Type == WeaponType.Etc)
-        {
-            Value_Text.text = "x" + Temp_Value;
-        }
-        else if (Temp_Value == "0")
-        {
-            Value_Text.text = string.Empty;
-        }
-        else
-        {
-            Value_Text.text = "+" + Temp_Value;
-        }
+        Value_Text.text = Inven_Slot.Value_Label(Reward_Item, Temp_Value);
     }
 
     public void ClearSlot()

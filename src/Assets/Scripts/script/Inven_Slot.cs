@@ -89,22 +89,16 @@ public class Inven_Slot : MonoBehaviour
 
         if (Slot_Element_Text == null) { return; }
 
-        if (IsEmpty)
-        {
-            Slot_Element_Text.text = string.Empty;
-        }
-        else if (CurrentItem.Type == WeaponType.Materials || CurrentItem.Type == WeaponType.Etc)
-        {
-            Slot_Element_Text.text = "x" + Temp_Value;
-        }
-        else if (Temp_Value == "0")
-        {
-            Slot_Element_Text.text = string.Empty;
-        }
-        else
-        {
-            Slot_Element_Text.text = "+" + Temp_Value;
-        }
+        Slot_Element_Text.text = Value_Label(CurrentItem, Temp_Value);
+    }
+
+    // Value shown on a slot : xcount of a material or potion, +reinforce of gear, nothing for +0 or no item
+    public static string Value_Label(Item Temp_Item, string Temp_Value)
+    {
+        if (ReferenceEquals(Temp_Item, null)) { return string.Empty; }
+        if (Temp_Item.Type == WeaponType.Materials || Temp_Item.Type == WeaponType.Etc) { return "x" + Temp_Value; }
+
+        return Temp_Value == "0" ? string.Empty : "+" + Temp_Value;
     }
 
     // Same as Item.Enum_State of the top item

@@ -34,21 +34,6 @@ public class Smelt_Slot : MonoBehaviour
         if (Value_Tran == null || Value_Tran.GetComponent<Text>() == null) { return; }
 
         Text Value_Text = Value_Tran.GetComponent<Text>();
-        if (ReferenceEquals(Smelt_Item, null))
-        {
-            Value_Text.text = string.Empty;
-        }
-        else if (Smelt_Item.Type == WeaponType.Materials || Smelt_Item.Type == WeaponType.Etc)
-        {
-            Value_Text.text = "x" + Temp_Value;
-        }
-        else if (Temp_Value == "0")
-        {
-            Value_Text.text = string.Empty;
-        }
-        else
-        {
-            Value_Text.text = "+" + Temp_Value;
-        }
+        Value_Text.text = Inven_Slot.Value_Label(Smelt_Item, Temp_Value);
     }
 }
