@@ -15,7 +15,7 @@ public abstract class Game_Test
         UnityEngine.Random.InitState(7);
         if (!booted)
         {
-            GameObject boot = Boot_Object();
+            Boot_Object();
             for (int i = 0; i < 10; i++) Host.Frame();
             booted = true;
             Host.Reset();
