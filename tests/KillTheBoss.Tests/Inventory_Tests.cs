@@ -505,12 +505,18 @@ public class Inventory_Tests : Game_Test
         detail.Material_CombiVolume_Plus_Up();
         Assert.Equal("100", Value(inv.allSlots_Primary));
         Assert.Equal("300", Value(inv.allSlots_Secondary));
+        // Steel ingot: 112 gold and 22 s a unit
+        Assert.Equal("11200", detail.Upgrade_Cost_Text.text);
+        Assert.Equal("Time : 36M 40S", detail.Smelt_Time_Text.text);
 
         detail.Material_CombiVolume_Minus_Down();
         Host.Run(1f);
         detail.Material_CombiVolume_Minus_Up();
         string held = Value(inv.allSlots_Primary);
         Assert.InRange(int.Parse(held), 95, 98);
+        int secs = int.Parse(held) * 22;
+        Assert.Equal((int.Parse(held) * 112).ToString(), detail.Upgrade_Cost_Text.text);
+        Assert.Equal("Time : " + (secs / 60).ToString("00") + "M " + (secs % 60).ToString("00") + "S", detail.Smelt_Time_Text.text);
         Host.Run(1f);
         Assert.Equal(held, Value(inv.allSlots_Primary));
 

@@ -155,6 +155,9 @@ public class Inven_Slot : MonoBehaviour
         if (ItemDetail_Script == null) { return; }
 
         bool Rock_Bool = Inventory_Script != null && Inventory_Script.allSlots_Base.Contains(gameObject);
+        // Values of the current level or count, as Inventory keys them in ("?" of the upgrade primary keeps its own)
+        int Temp_Value;
+        if (int.TryParse(Slot_Value, out Temp_Value)) { CurrentItem.Item_Value_Keyin(Temp_Value); }
 
         ItemDetail_Script.Item_Copy = CurrentItem;
         ItemDetail_Script.SlotObj_Copy = gameObject;
