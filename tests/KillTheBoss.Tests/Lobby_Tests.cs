@@ -309,6 +309,10 @@ public class Lobby_Tests : Lobby_Scene
         Assert.True(Main_UnityAds.Goblin_Buff);
         Host.Frame();
         Assert.Contains(Ads.Goblin_bufftime_Text.text, new[] { "30M 00S", "29M 59S" });
+        // Bought while the ad cooldown runs: one second off the goblin's 30 minutes each second
+        string start = Ads.Goblin_bufftime_Text.text;
+        Host.Run(10f);
+        Assert.Equal(start == "30M 00S" ? "29M 50S" : "29M 49S", Ads.Goblin_bufftime_Text.text);
 
         PlayerPrefs.SetInt("Goblin_bufftime", Now_Secs() - 1800);
         Ads.BuffAni_Check();

@@ -218,6 +218,7 @@ public class Main_UnityAds : MonoBehaviour
 		GoblinTime_DHMS = (GoblinTime_Dday * 24 * 60 * 60) + (GoblinTime_HH * 60 * 60) + (GoblinTime_MM * 60) + GoblinTime_SS - GoblinTime_One;
 		Ads_CoolTime_30 = 1800 - (GoblinTime_DHMS);
 
+		CancelInvoke("Ad_Cooltime_OnLine");
 		CancelInvoke("Goblin_BuffTime_OnLine");
 		InvokeRepeating("Goblin_BuffTime_OnLine", 0f, 1f);
 	}
