@@ -192,9 +192,12 @@ public class Player_AttackPrefab_Script : MonoBehaviour
         {
             Target_Obj = other.gameObject;
 
-            Instantiate(Offset_Prefab, Target_Obj.transform.position, Target_Obj.transform.rotation);
-            Destroy(Target_Obj);
-            Attack_Hp = Attack_Hp - 1;
+            if (PlayerAttack_Type != _PlayerAttack_Type.Skill_No12)
+            {
+                Instantiate(Offset_Prefab, Target_Obj.transform.position, Target_Obj.transform.rotation);
+                Destroy(Target_Obj);
+                Attack_Hp = Attack_Hp - 1;
+            }
 
             if (PlayerAttack_Type == _PlayerAttack_Type.Skill_No7)
             {
@@ -223,7 +226,7 @@ public class Player_AttackPrefab_Script : MonoBehaviour
                 }
             }
 
-            if (Attack_Hp <= 0)
+            if (Attack_Hp <= 0 && PlayerAttack_Type != _PlayerAttack_Type.Skill_No12)
             {
                 Instantiate(Offset_Prefab, Transform_This_Obj.position, Transform_This_Obj.rotation);
                 Destroy(this.gameObject);
