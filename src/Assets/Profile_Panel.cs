@@ -763,7 +763,7 @@ public class Profile_Panel : MonoBehaviour
 
         int __temp = TotalTime % 1200;
 
-        Flag_CoolTime_15 = 900 - __temp;
+        Flag_CoolTime_15 = 1200 - __temp;
 
         //Post
         InvokeRepeating("FlagTime_OnLine", 0, 1f);
@@ -780,6 +780,7 @@ public class Profile_Panel : MonoBehaviour
 
             Entire_Activity_Plus(1);
             if (PlayerPrefs.GetInt("KillTheBoss_Activity_Max") > PlayerPrefs.GetInt("KillTheBoss_Activity")) {
+                Falg_unbiasedTimer = UnbiasedTime.Instance.Now();
                 PlayerPrefs.SetInt("Time_Spend_Flag", ((int.Parse(Falg_unbiasedTimer.ToString("dd")) * 24 * 60 * 60) + (int.Parse(Falg_unbiasedTimer.ToString("HH")) * 60 * 60) + (int.Parse(Falg_unbiasedTimer.ToString("mm")) * 60) + int.Parse(Falg_unbiasedTimer.ToString("ss"))));
                 CancelInvoke("FlagTime_OnLine");
                 FlagTime_Keyin();

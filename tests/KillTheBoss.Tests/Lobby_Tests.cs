@@ -344,7 +344,7 @@ public class Lobby_Tests : Lobby_Scene
         Assert.Equal("1", Profile.Profile_Level_Text.text);
         Assert.Equal("EXP 0/5", Profile.Profile_Exp_Text.text);
         Host.Frame();
-        Assert.StartsWith("13:", Profile.Activity_Time_Text.text);
+        Assert.StartsWith("18:", Profile.Activity_Time_Text.text);
 
         Profile.Entire_Gold_Plus(100);
         Profile.Entire_Gold_Minus(30);
