@@ -1,5 +1,6 @@
 // Play scene, jobs J38-J41: potion and skills, revive and pause, result and rewards, tutorial and talk bubbles.
 using System;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -339,6 +340,7 @@ public class Play_Result_Tests : Game_Test
         Assert.Equal(0, PlayerPrefs.GetInt("KillTheBoss_CurrentExp_Value"));
         Assert.Equal(0, PlayerPrefs.GetInt("3EasyClear"));
         Assert.Equal(0, PlayerPrefs.GetInt("KillTheBoss_ClearStage"));
+        Assert.Equal(new[] { 0, 0, 1 }, new[] { "KillTheBoss_Total_ClearNum", "KillTheBoss_3_DLank", "KillTheBoss_3_FLank" }.Select(PlayerPrefs.GetInt));
         Assert.False(lost.Clear_CutOjb.activeSelf);
         // Treasure hunt (+10%) and the goblin buff (+50%, shown as a bonus)
         Host.Reset(); PlayerPrefs.DeleteAll();

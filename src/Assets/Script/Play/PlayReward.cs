@@ -318,7 +318,7 @@ public class PlayReward : MonoBehaviour
                 Plus_Exp_Value = 1;
             }
         }
-        else if (Enemy_Total_Damage.Health_MaxVal * 0.25f > PlayTotal_Score)
+        else if (Enemy_Total_Damage.Health_MaxVal * 0.25f > PlayTotal_Score && PlayManager.Game_Lose == false)
         {
             Result_RankSprite.sprite = Rank_Sprite[4];//D
 
