@@ -178,6 +178,7 @@ public class Player_Hpbar_Script : MonoBehaviour
 		Fix_Player_Defense = Player_Defense;
 		if (Profile_Panel.ItemSet_Bool ) {
 			Player_Defense = Player_Defense * 1.15f;
+			Fix_Player_Defense = Player_Defense;
 		}
 		Player_Defense = 1 - (1 - 1 / (0.01f * Player_Defense + 1));//감소량 = 1-(1-1/(0.01f *X+1))
 		Patience = PlayerPrefs.GetInt("Patience Value") * 0.01f;
