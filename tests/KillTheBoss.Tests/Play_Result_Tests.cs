@@ -112,10 +112,12 @@ public class Play_Result_Tests : Game_Test
         PlayManager pm = s.PlayManager;
         Host.Run(3f);
 
-        // At 0 health the revive offer, for 5 diamonds
+        // At 0 health the revive offer, for 5 diamonds; the play time waits
+        int time_left = pm.PlayTime_Val;
         s.Player_Hp.Health_CurrentVal = 0;
         Host.Run(1.1f);
         Assert.True(pm.Restart_Popup_Obj.activeSelf);
+        Assert.Equal(time_left, pm.PlayTime_Val);
         Assert.Equal("5", pm.Revive_Dia_Text.text);
         Assert.Equal("Revive", pm.Revive_Text.text);
         Assert.False(s.Boss_Skill.enabled);
@@ -126,8 +128,12 @@ public class Play_Result_Tests : Game_Test
         Assert.True(s.Boss.GetComponent<Entire_Enemy_Move>().enabled);
         Assert.True(s.Player_Move.enabled);
         Assert.True(s.Player_Colider.GetComponent<CapsuleCollider>().enabled);
+        Assert.False(s.Boss_Skill.enabled);
         Host.Run(1f);
         Assert.Equal(250, s.Player_Hp.Health_CurrentVal);
+        Assert.Equal(time_left - 1, pm.PlayTime_Val);
+        Host.Run(2f);
+        Assert.True(s.Boss_Skill.enabled);
 
         // Pause stops time and says so; resume brings back the speed setting
         pm.Pause_Button();

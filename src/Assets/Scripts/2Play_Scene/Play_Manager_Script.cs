@@ -140,6 +140,7 @@ public class PlayManager : MonoBehaviour {
 	public void
 	Game_Restart_Popup() {
 		gameObject.GetComponent<Talk_Box_Script>().CancelInvoke();
+		CancelInvoke("PlayTime_Method");
 
         //Boss Stop//
         Boss_Move.GetComponent<Entire_Enemy_Move>().enabled = false;
@@ -206,6 +207,7 @@ public class PlayManager : MonoBehaviour {
 			Revive_Dia += 3;
 
             CancelInvoke("Reamin_Time_Check");
+            InvokeRepeating("PlayTime_Method", 1f, 1f);
             gameObject.GetComponent<Talk_Box_Script>().Invoke_Talk_Method();
 
             Restart_Popup_Obj.SetActive(false);
@@ -215,7 +217,7 @@ public class PlayManager : MonoBehaviour {
             Boss_Move.transform.FindChild("Boss_Colider").gameObject.GetComponent<CapsuleCollider>().enabled = true;
 
 
-            Boss_Skill.GetComponent<Boss_SkillTable_Script>().enabled = true;
+            Boss_Skill.GetComponent<Boss_SkillTable_Script>().enabled = false;
 
             //Player Restart//
             Player_Move.GetComponent<Entire_Player_Move>().enabled = true;
