@@ -262,6 +262,7 @@ public class Main_UnityAds : MonoBehaviour
             // 고블린 버프 타입
             Profile_Script.Entire_Dia_Minus(50);
             PlayerPrefs.SetString("KillTheBoss_UnityAds", "Goblin_buff");
+            Ad_unbiasedTimer = UnbiasedTime.Instance.Now();
 
 			PlayerPrefs.SetInt("Goblin_bufftime", int.Parse(Ad_unbiasedTimer.ToString("dd")) * 24 * 60 * 60 + int.Parse(Ad_unbiasedTimer.ToString("HH")) * 60 * 60 + int.Parse(Ad_unbiasedTimer.ToString("mm")) * 60 + int.Parse(Ad_unbiasedTimer.ToString("ss")));
             BuffAni_Check();
