@@ -149,6 +149,8 @@ public class Main_Semlt_Manager : MonoBehaviour
 
     private void OnApplicationPause()
     {
-
+        CancelInvoke("SmeltTime_OnLine");
+        Smelt_unbiasedTimer = UnbiasedTime.Instance.Now();
+        SmltTime_Check();
     }
 }
