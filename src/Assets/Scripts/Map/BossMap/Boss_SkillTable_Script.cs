@@ -259,6 +259,8 @@ public partial class Boss_SkillTable_Script : MonoBehaviour {
 
             int[] Temp_Int    = new int[3];
             Temp_Int[0]     = Random.Range(0, 12);
+            Temp_Int[1]     = Temp_Int[0];
+            Temp_Int[2]     = Temp_Int[0];
             while(Temp_Int[0] == Temp_Int[1]) {
                 Temp_Int[1] = Random.Range(0, 12);
             }
@@ -358,7 +360,7 @@ public partial class Boss_SkillTable_Script : MonoBehaviour {
             Vector3 Temp_Vec3 = (Vector3.zero - Weapon_Position).normalized;
             float Temp_Float  = Vector3.Angle(new Vector3(0.0f, -1.0f, 0.0f), Temp_Vec3);
             // 벡터 -> 쿼터니언으로 변화 시키다가 오일러 값으로 바꾸면 -90 ~ 90의 값이 0 ~ 180으로 나타나서 크기로 분류 하는 과정
-            if(Player_Colider.transform.position.x  < Weapon_Position.x) {
+            if(Vector3.zero.x  < Weapon_Position.x) {
                 Temp_Float = 360 - Temp_Float;
             }
             Quaternion Temp_Qua = Quaternion.identity;
