@@ -390,6 +390,7 @@ public class Inventory_Tests : Game_Test
         Assert.Equal(new[] { true, true, true }, inv.allSlots_Secondary.ConvertAll(s => Marked(s.GetComponent<Inven_Slot>())));
         inv.Smelting_Check_Popup(); Yes();
         Assert.Equal(164 - 96, PlayerPrefs.GetInt("KillTheBoss_Gold"));
+        Assert.Equal(48 + 2 * 12, PlayerPrefs.GetInt("Smelt_Sword_ToTalCost")); // a failure gives back half the gold and the parts' sell price
         Assert.Equal("0-No_2-Sword-Common-0;", PlayerPrefs.GetString("content_Sword"));
         Assert.Equal(7, PlayerPrefs.GetInt("emptySlots_Sword"));
         Host.Run(33f, 0.25f);
@@ -427,7 +428,11 @@ public class Inventory_Tests : Game_Test
         Assert.Equal(4, PlayerPrefs.GetInt("KillTheBoss_Dia"));
         Assert.Equal(0, PlayerPrefs.GetInt("SmeltTime_Sword"));
 
-        profile.Entire_Gold_Plus(1); profile.Entire_Dia_Plus(1);
+        profile.Entire_Dia_Plus(1);
+        inv.Smelting_PlusCheck_Popup(); Yes();
+        Assert.Equal("Not enough gold to smelt.", inv.Notice_Text.text);
+        Assert.Equal(5, PlayerPrefs.GetInt("KillTheBoss_Dia"));
+        profile.Entire_Gold_Plus(1);
         inv.Smelting_PlusCheck_Popup(); Yes();
         Assert.Equal(0, PlayerPrefs.GetInt("KillTheBoss_Gold"));
         Assert.Equal(0, PlayerPrefs.GetInt("KillTheBoss_Dia"));

@@ -1007,7 +1007,6 @@ public class Inventory : MonoBehaviour
             // Enough Dia
             if (Current_Dia >= Plus_SucPercent_Temp * 5)
             {
-                ProfilePanel.Entire_Dia_Minus(Plus_SucPercent_Temp * 5);
                 Temp_Plus_Dia = Plus_SucPercent_Temp;
             }
             // False Dia
@@ -1044,6 +1043,8 @@ public class Inventory : MonoBehaviour
         // Upgrade__Sound
         if (Gold_Current_Dia >= InvenSlot_Cost)
         {
+            if (Temp_String == "Plus") { ProfilePanel.Entire_Dia_Minus(Temp_Plus_Dia * 5); }
+
             AudioSound.PlayOneShot(Refinement_start_Sound);
 
             // Smelt_Stat_Step
@@ -1092,6 +1093,8 @@ public class Inventory : MonoBehaviour
                     PlayerPrefs.SetInt("Smelt_Materials_Slot", Current_SlotNum);
                     PlayerPrefs.SetInt("Smelt_Materials_ToTalCost", InvenSlot_Cost / 2);
                 }
+
+                if (InvenSlot_Base2.CurrentItem.Type != WeaponType.Materials) { bool_arr[0] = true; }
             }
 
             // Smelt_Slot_S
