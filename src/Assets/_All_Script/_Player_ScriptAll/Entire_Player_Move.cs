@@ -599,7 +599,7 @@ public class Entire_Player_Move : MonoBehaviour {
 		Accel_Val = 0;
 		yield return new WaitForSeconds (0.2f);
 		// 역주행 이속 해제
-		TrapMove_Speed = 1f;
+		TrapMove_Speed = Stun_Coroutine != null ? 0.0f : (Slow_Coroutine != null ? 0.2f : 1f);
 	}
 
 }
