@@ -975,8 +975,8 @@ public class WayPoint_Top_Script : MonoBehaviour
         else if (Enum_Stage == _Stage.Stage_39)
         {
 
-            Move_Tile_Num[0].GetComponent<WayPoint_Serve_Script>().Path_Backward = Move_Tile_Num[32];
-            Move_Tile_Num[32].GetComponent<WayPoint_Serve_Script>().Path_Advance = Move_Tile_Num[0];
+            Move_Tile_Num[0].GetComponent<WayPoint_Serve_Script>().Path_Backward = Move_Tile_Num[33];
+            Move_Tile_Num[33].GetComponent<WayPoint_Serve_Script>().Path_Advance = Move_Tile_Num[0];
         }
     }
 
