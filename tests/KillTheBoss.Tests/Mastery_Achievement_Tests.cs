@@ -15,7 +15,7 @@ public class Mastery_Achievement_Tests : Game_Test
     static readonly string[] Types = { "STRENGTH", "AGILITY", "LUCK" };
     // The skill slots, as Character_Manager.ImproveButton_Check lists them.
     static readonly int[][] Skill_1 = { new[] { 5, 9 }, new[] { 4, 8 }, new[] { 3, 10 } };
-    static readonly int[][] Skill_2 = { new[] { 14, 19 }, new[] { 14, 19 }, new[] { 14, 17 } };
+    static readonly int[][] Skill_2 = { new[] { 14, 19 }, new[] { 14, 20 }, new[] { 14, 17 } };
 
     static bool assets;
 

@@ -287,8 +287,8 @@ public class Character_Manager : MonoBehaviour
 							Exchange_Bool = Strength_Obj[19].GetComponent<Character_Slot>().Slot_OpenBool;
 						if(Select_Slot != Agility_Obj[14].GetComponent<Character_Slot>() && !Exchange_Bool)
 							Exchange_Bool = Agility_Obj[14].GetComponent<Character_Slot>().Slot_OpenBool;
-						if(Select_Slot != Agility_Obj[19].GetComponent<Character_Slot>() && !Exchange_Bool)
-							Exchange_Bool = Agility_Obj[19].GetComponent<Character_Slot>().Slot_OpenBool;
+						if(Select_Slot != Agility_Obj[20].GetComponent<Character_Slot>() && !Exchange_Bool)
+							Exchange_Bool = Agility_Obj[20].GetComponent<Character_Slot>().Slot_OpenBool;
 						if(Select_Slot != Luck_Obj[14].GetComponent<Character_Slot>() && !Exchange_Bool)
 							Exchange_Bool = Luck_Obj[14].GetComponent<Character_Slot>().Slot_OpenBool;
 						if(Select_Slot != Luck_Obj[17].GetComponent<Character_Slot>() && !Exchange_Bool)
