@@ -83,7 +83,7 @@ public class Etc_Hpbar_Script : MonoBehaviour
 
     void Ene_MaxHp_Damage_Apply()       //적과의 충돌판정 + 스케일 변동(위에 방어력 수식이 포함)
     {
-        if (Health_CurrentVal < 0)     //체력바가 다 달면, 터지기
+        if (Health_CurrentVal <= 0)     //체력바가 다 달면, 터지기
         {
             Health_CurrentVal = 0;      //0이면 터지기에서 0으로 값을 초기화
 
