@@ -117,6 +117,7 @@ public partial class Boss_SkillTable_Script : MonoBehaviour {
 
             int[] Temp_int = new int[2]; // Tile Random Number
             Temp_int[0] = Random.Range(0, 8);
+            Temp_int[1] = Temp_int[0];
             while (Temp_int[0] == Temp_int[1])
             {
                 Temp_int[1] = Random.Range(0, 8);
@@ -144,6 +145,7 @@ public partial class Boss_SkillTable_Script : MonoBehaviour {
 
         int[] Random_Pos = new int[2]; // Random_Value
         Random_Pos[0] = Random.Range(0, 8);
+        Random_Pos[1] = Random_Pos[0];
         while (Random_Pos[0] == Random_Pos[1])
         {
             Random_Pos[1] = Random.Range(0, 8);
@@ -213,6 +215,7 @@ public partial class Boss_SkillTable_Script : MonoBehaviour {
 
             int[] Temp_int = new int[3]; // Tile Random Number
             Temp_int[0] = Random.Range(0, 11);
+            Temp_int[1] = Temp_int[2] = Temp_int[0];
             while (Temp_int[0] == Temp_int[1])
             {
                 Temp_int[1] = Random.Range(0, 8);
@@ -340,6 +343,7 @@ public partial class Boss_SkillTable_Script : MonoBehaviour {
 
             int[] Temp_int = new int[2]; // Tile Random Number
             Temp_int[0] = Random.Range(0, 12);
+            Temp_int[1] = Temp_int[0];
             while (Temp_int[0] == Temp_int[1])
             {
                 Temp_int[1] = Random.Range(0, 8);
@@ -394,6 +398,7 @@ public partial class Boss_SkillTable_Script : MonoBehaviour {
             Skill_Rate_Time = Time.timeSinceLevelLoad + Skill_Rate_Val;
             int[] Temp_int = new int[5]; // Tile Random Number
             Temp_int[0] = Random.Range(0, 12);
+            Temp_int[1] = Temp_int[2] = Temp_int[3] = Temp_int[4] = Temp_int[0];
             while (Temp_int[0] == Temp_int[1])
             {
                 Temp_int[1] = Random.Range(0, 12);
