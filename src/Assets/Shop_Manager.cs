@@ -406,6 +406,7 @@ public class Shop_Manager : MonoBehaviour {
 
 		if (Temp_Balance >= Temp_Cost) {
 			Profile_Manager.Entire_Dia_Minus(Temp_Cost);
+			Shop_unbiasedTimer = UnbiasedTime.Instance.Now();
 
 			PlayerPrefs.SetInt("ResetItem_Time", (int.Parse(Shop_unbiasedTimer.ToString("dd")) * 86400)
 													  + (int.Parse(Shop_unbiasedTimer.ToString("HH")) * 3600)
@@ -1185,6 +1186,7 @@ public class Shop_Manager : MonoBehaviour {
 		ShopTime_Text.text = "" + (KTCTime_MM_Post.ToString("00")) + ":" + (KTCTime_SS_Post.ToString("00"));
 
 		if (Item_CoolTime_30 <= 0) { // Item_CoolTime_30이 0 이하가 된 순간
+			Shop_unbiasedTimer = UnbiasedTime.Instance.Now();
 			PlayerPrefs.SetInt("ResetItem_Time", (int.Parse(Shop_unbiasedTimer.ToString("dd")) * 86400)
 												   + (int.Parse(Shop_unbiasedTimer.ToString("HH")) * 3600)
 												   + (int.Parse(Shop_unbiasedTimer.ToString("mm")) * 60)
