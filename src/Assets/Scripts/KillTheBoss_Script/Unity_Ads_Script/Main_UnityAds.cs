@@ -125,6 +125,7 @@ public class Main_UnityAds : MonoBehaviour
 
 	void HandleShowResult(ShowResult result)
 	{
+		Ad_unbiasedTimer = UnbiasedTime.Instance.Now();
 		switch (result)
 		{
 			case ShowResult.Finished:
