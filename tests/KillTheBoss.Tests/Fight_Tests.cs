@@ -36,7 +36,7 @@ public class Fight_Tests : Game_Test
     }
 
     [Fact]
-    public void J34_Stage_setup_and_the_path_grid()
+    public void Stage_setup_and_the_path_grid()
     {
         var s = new Play_Scene(10);
         s.Support.Etc_Prefab_Array[6] = Bridge_Prefab();
@@ -83,7 +83,7 @@ public class Fight_Tests : Game_Test
     }
 
     [Fact]
-    public void J35_The_fight()
+    public void The_fight()
     {
         var s = new Play_Scene(1).Start();
         GameObject boss = s.Boss, colider = boss.transform.GetChild(0).gameObject;
@@ -141,7 +141,7 @@ public class Fight_Tests : Game_Test
     }
 
     [Fact]
-    public void J36_Boss_skills()
+    public void Boss_skills()
     {
         var s = new Play_Scene(1);
         foreach (GameObject p in s.Boss_Skill_Prefab.Skill_Prefab)
@@ -195,7 +195,7 @@ public class Fight_Tests : Game_Test
     }
 
     [Fact]
-    public void J36_Boss_tile_skill_lands_on_a_tile_of_the_path()
+    public void Boss_tile_skill_lands_on_a_tile_of_the_path()
     {
         var s = new Play_Scene(1);
         var k = s.Boss_Skill_Prefab.Skill_Prefab[2].GetComponent<Boss_SkillPrefab_Script>();
@@ -218,7 +218,7 @@ public class Fight_Tests : Game_Test
     }
 
     [Fact]
-    public void J36_Boss_laser_aims_from_the_eyes()
+    public void Boss_laser_aims_from_the_eyes()
     {
         var s = new Play_Scene(12);
         s.Support.Etc_Prefab_Array[6] = Bridge_Prefab();
@@ -259,12 +259,12 @@ public class Fight_Tests : Game_Test
     }
 
     [Fact]
-    public void J37_Stage_hazards()
+    public void Stage_hazards()
     {
         var s = new Play_Scene(10);
         s.Support.Etc_Prefab_Array[6] = Bridge_Prefab();
         s.Start();
-        s.Boss_Skill.enabled = false; // the boss's own skills are J36's
+        s.Boss_Skill.enabled = false; // the boss's own skills are tested on their own
         Collider player = Col(s.Player), colider = Col(s.Player_Colider);
 
         // Slow ground: slower while on it, back to 1 when off; thorns: 5 off the health
@@ -311,7 +311,7 @@ public class Fight_Tests : Game_Test
     }
 
     [Fact]
-    public void J37_Moving_platform_and_stage_object()
+    public void Moving_platform_and_stage_object()
     {
         var s = new Play_Scene(10);
         s.Support.Etc_Prefab_Array[6] = Bridge_Prefab();
@@ -369,7 +369,7 @@ public class Fight_Tests : Game_Test
     }
 
     [Fact]
-    public void J37_Smog_cave_and_railway()
+    public void Smog_cave_and_railway()
     {
         // Smog (as stage 16's prefab 8, at the centre): one of its three clouds from the left edge every 5 s, drifting right
         var s = new Play_Scene(16);

@@ -9,7 +9,7 @@ using Xunit;
 public class Intro_Tests : Game_Test
 {
     [Fact]
-    public void J01_Boot_loads_the_data_then_the_intro_scene()
+    public void Boot_loads_the_data_then_the_intro_scene()
     {
         Json_Mechanism_Script.Json_Dictionary_Character_Mechanism = new Dictionary<string, object>();
         Boot_Object();
@@ -70,7 +70,7 @@ public class Intro_Tests : Game_Test
     }
 
     [Fact]
-    public void J02_Intro_settings_language_speed_volume_BGM()
+    public void Intro_settings_language_speed_volume_BGM()
     {
         Intro_Script.Static_Speed_Float = 1f;
         Intro_Script.Static_Volume_Int = 1;
@@ -127,7 +127,7 @@ public class Intro_Tests : Game_Test
     }
 
     [Fact]
-    public void J03_Start_first_run_to_the_tutorial_later_to_the_lobby()
+    public void Start_first_run_to_the_tutorial_later_to_the_lobby()
     {
         Intro_Script intro = Make_Intro();
         intro.StartButton();
@@ -147,7 +147,7 @@ public class Intro_Tests : Game_Test
     }
 
     [Fact]
-    public void J04_Copy_the_user_code()
+    public void Copy_the_user_code()
     {
         PlayerPrefs.SetString("KillTheBoss_UserCode", "abcd1234efgh5678");
         Intro_Script intro = Make_Intro();
@@ -159,7 +159,7 @@ public class Intro_Tests : Game_Test
     }
 
     [Fact]
-    public void J05_Quit_through_the_YesNo_popup()
+    public void Quit_through_the_YesNo_popup()
     {
         Intro_Script intro = Make_Intro();
         Input.Press(KeyCode.Escape);
@@ -179,7 +179,7 @@ public class Intro_Tests : Game_Test
     }
 
     [Fact]
-    public void J06_Scene_change_through_the_door()
+    public void Scene_change_through_the_door()
     {
         Door_Script door = Make_Door();
         door.Door_Close_Method("KillTheBoss_Main");
@@ -214,7 +214,7 @@ public class Intro_Tests : Game_Test
     }
 
     [Fact]
-    public void J07_Popups_close_and_label_their_buttons()
+    public void Popups_close_and_label_their_buttons()
     {
         var popup = Make("Popup", null, typeof(Popup_Script)).GetComponent<Popup_Script>();
         popup.Popup_Panel = Make("Popup_Panel", popup.transform).Activate();
@@ -239,7 +239,7 @@ public class Intro_Tests : Game_Test
     }
 
     [Fact]
-    public void J08_Coupon_codes_make_one_check_one()
+    public void Coupon_codes_make_one_check_one()
     {
         var coupon = Make("Coupon", null, typeof(Coupon_Create)).Activate().GetComponent<Coupon_Create>();
         coupon.User_Code = "k3x9q7m2a5b8c1d4";

@@ -1,4 +1,4 @@
-// Inventory and smelting (J21-J28): the scene "KillTheBoss_Inventory" built as Unity would load it, the slot and
+// Inventory and smelting: the scene "KillTheBoss_Inventory" built as Unity would load it, the slot and
 // item prefabs registered, the save seeded; then the buttons clicked as a player would.
 using System;
 using System.Reflection;
@@ -150,7 +150,7 @@ public class Inventory_Tests : Game_Test
     #endregion Save
 
     [Fact]
-    public void J21_Open_categories_item_detail_and_recipes()
+    public void Open_categories_item_detail_and_recipes()
     {
         Open(() =>
         {
@@ -205,7 +205,7 @@ public class Inventory_Tests : Game_Test
     }
 
     [Fact]
-    public void J22_Move_or_swap_two_stacks()
+    public void Move_or_swap_two_stacks()
     {
         Open(() => Bag("Sword", "0-No_1-Sword-Common-0;1-No_2-Sword-Common-2;2-No_3-Sword-Rare-1;", 8));
 
@@ -225,7 +225,7 @@ public class Inventory_Tests : Game_Test
     }
 
     [Fact]
-    public void J23_Equip_within_the_weight_limit()
+    public void Equip_within_the_weight_limit()
     {
         Open(() =>
         {
@@ -257,7 +257,7 @@ public class Inventory_Tests : Game_Test
     }
 
     [Fact]
-    public void J24_Sell_an_item_not_equipped()
+    public void Sell_an_item_not_equipped()
     {
         Open(() => { Bag("Sword", "0-No_1-Sword-Common-0;3-No_2-Sword-Common-0;", 8); Purse(100, 0); });
 
@@ -278,7 +278,7 @@ public class Inventory_Tests : Game_Test
     }
 
     [Fact]
-    public void J25_Buy_three_slots_for_50_diamonds()
+    public void Buy_three_slots_for_50_diamonds()
     {
         Open(() => Purse(0, 60));
         Assert.True(inv.MoveRight_Rock.activeSelf);
@@ -298,7 +298,7 @@ public class Inventory_Tests : Game_Test
     }
 
     [Fact]
-    public void J28_Sort_the_bag()
+    public void Sort_the_bag()
     {
         Open(() =>
         {
@@ -317,7 +317,7 @@ public class Inventory_Tests : Game_Test
     }
 
     [Fact]
-    public void J26_Smelt_reinforce_speed_up_and_result()
+    public void Smelt_reinforce_speed_up_and_result()
     {
         Open(() =>
         {
@@ -494,7 +494,7 @@ public class Inventory_Tests : Game_Test
     }
 
     [Fact]
-    public void J27_Material_quantity_press_and_hold()
+    public void Material_quantity_press_and_hold()
     {
         Open(() => Bag("Materials", "0-No_1-Materials-Common-5;", 30));
         inv.Catagory_Materials();

@@ -16,7 +16,7 @@ public class Lobby_Tests : Lobby_Scene
     }
 
     [Fact]
-    public void J09_Lobby_start_up_and_HUD()
+    public void Lobby_start_up_and_HUD()
     {
         PlayerPrefs.SetFloat("Main_Coordinate_X", 1000f);
         PlayerPrefs.SetString("content_Sword", "0-No_1-Sword-Common-0;3-No_2-Sword-Rare-1;");
@@ -54,7 +54,7 @@ public class Lobby_Tests : Lobby_Scene
     }
 
     [Fact]
-    public void J10_Achievement_toasts_on_entry()
+    public void Achievement_toasts_on_entry()
     {
         foreach (string a in new[] { "Fight_1", "Fight_2", "Growth_1", "Living_1" }) PlayerPrefs.SetInt("KillTheBoss_" + a, 1000);
 
@@ -79,7 +79,7 @@ public class Lobby_Tests : Lobby_Scene
     }
 
     [Fact]
-    public void J11_Level_up_box_pays_its_gold()
+    public void Level_up_box_pays_its_gold()
     {
         PlayerPrefs.SetInt("KillTheBoss_Player_Level", 2);
         PlayerPrefs.SetInt("KillTheBoss_CurrentExp_Value", 30);
@@ -105,7 +105,7 @@ public class Lobby_Tests : Lobby_Scene
     }
 
     [Fact]
-    public void J12_Navigation_steps_the_tutorial_and_closes_the_door()
+    public void Navigation_steps_the_tutorial_and_closes_the_door()
     {
         (Action<Main_Scene_Button> click, string scene, int step)[] moves =
         {
@@ -143,7 +143,7 @@ public class Lobby_Tests : Lobby_Scene
     }
 
     [Fact]
-    public void J13_Daily_notice_links_GameDuck_and_coupon_panel()
+    public void Daily_notice_links_GameDuck_and_coupon_panel()
     {
         Json_Translation_Script.Device_Language = "Korean";
         Json_Translation_Script.Multilingual_Json_Dictionary_Main_Etc = new() { ["Korean"] = Json_Translation_Script.English_Json_Dictionary_Main_Etc["English"] };
@@ -182,7 +182,7 @@ public class Lobby_Tests : Lobby_Scene
     }
 
     [Fact]
-    public void J14_Smelting_countdown()
+    public void Smelting_countdown()
     {
         PlayerPrefs.SetInt("SmeltTime_Shield", Now_Secs() + 125);
         PlayerPrefs.SetFloat("SmeltTotalTime_Shield", 250f);
@@ -201,7 +201,7 @@ public class Lobby_Tests : Lobby_Scene
     }
 
     [Fact]
-    public void J15_Stage_map_locks_and_stars()
+    public void Stage_map_locks_and_stars()
     {
         PlayerPrefs.SetInt("1EasyClear", 3);
         PlayerPrefs.SetInt("1NormalClear", 2);
@@ -230,7 +230,7 @@ public class Lobby_Tests : Lobby_Scene
     }
 
     [Fact]
-    public void J16_Stage_detail_and_start_a_fight()
+    public void Stage_detail_and_start_a_fight()
     {
         PlayerPrefs.SetInt("2EasyClear", 1);
         PlayerPrefs.SetInt("1EasyClear", 1);
@@ -273,7 +273,7 @@ public class Lobby_Tests : Lobby_Scene
     }
 
     [Fact]
-    public void J17_Ad_buff_and_goblin_buff()
+    public void Ad_buff_and_goblin_buff()
     {
         Lobby();
         Button ad = Ads.UnityAds_Obj.GetComponent<Button>();
@@ -322,7 +322,7 @@ public class Lobby_Tests : Lobby_Scene
     }
 
     [Fact]
-    public void J18_Profile_panel_stats_money_flags_and_level()
+    public void Profile_panel_stats_money_flags_and_level()
     {
         Assert.Equal(30, PlayerPrefs.GetInt("Catalysis Value"));
         PlayerPrefs.SetInt("Basic training Value", 5);

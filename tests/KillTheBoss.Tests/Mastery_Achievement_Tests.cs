@@ -1,4 +1,4 @@
-// J19 masteries (scene KillTheBoss_Characteristic) and J20 achievements (scene KillTheBoss_Achievment):
+// Masteries (scene KillTheBoss_Characteristic) and achievements (scene KillTheBoss_Achievment):
 // the scenes' objects are built here as the Unity scenes hold them, and the jobs run through the game's classes.
 using System;
 using System.Reflection;
@@ -117,10 +117,10 @@ public class Mastery_Achievement_Tests : Game_Test
         m.CharacterNotice_Popup.transform.GetChild(3).GetComponent<Button>().onClick.Invoke();
     }
 
-    // ---------------------------------------------------------------- J19 masteries
+    // ---------------------------------------------------------------- masteries
 
     [Fact]
-    public void J19_Masteries_open_improve_undo_reset_deepen()
+    public void Masteries_open_improve_undo_reset_deepen()
     {
         Save(12, 11, 300000);
         Character_Manager m = Masteries();
@@ -167,7 +167,7 @@ public class Mastery_Achievement_Tests : Game_Test
     }
 
     [Fact]
-    public void J19_Refusals_without_gold_levels_or_the_type_level()
+    public void Refusals_without_gold_levels_or_the_type_level()
     {
         Save(12, 1, 40);
         Character_Manager m = Masteries();
@@ -197,7 +197,7 @@ public class Mastery_Achievement_Tests : Game_Test
     }
 
     [Fact]
-    public void J19_Top_tier_needs_deepening_and_deepening_another_relocks_it()
+    public void Top_tier_needs_deepening_and_deepening_another_relocks_it()
     {
         Save(33, 20, 600000);
         PlayerPrefs.SetInt("STRENGTH Entire Point", 21);
@@ -228,7 +228,7 @@ public class Mastery_Achievement_Tests : Game_Test
     }
 
     [Fact]
-    public void J19_One_skill_of_a_kind_and_undo_kept_for_slots_that_rest_on_it()
+    public void One_skill_of_a_kind_and_undo_kept_for_slots_that_rest_on_it()
     {
         Save(12, 11, 1000);
         Character_Manager m = Masteries();
@@ -258,7 +258,7 @@ public class Mastery_Achievement_Tests : Game_Test
     }
 
     [Fact]
-    public void J19_Old_save_is_reset_to_its_levels_and_low_levels_lock_the_trees()
+    public void Old_save_is_reset_to_its_levels_and_low_levels_lock_the_trees()
     {
         Save(8, 0, 5000);
         PlayerPrefs.SetInt("KillTheBoss_Character_Ver", 1);
@@ -280,7 +280,7 @@ public class Mastery_Achievement_Tests : Game_Test
         Assert.Empty(Host.Errors);
     }
 
-    // ---------------------------------------------------------------- J20 achievements
+    // ---------------------------------------------------------------- achievements
 
     /// <summary>A profile panel (the scene's HUD) whose Start runs: texts, images, points and the floating text.</summary>
     static Profile_Panel Profile()
@@ -361,7 +361,7 @@ public class Mastery_Achievement_Tests : Game_Test
     }
 
     [Fact]
-    public void J20_Achievements_list_countdown_and_receive()
+    public void Achievements_list_countdown_and_receive()
     {
         Profile_Panel.Init_Game();
         PlayerPrefs.SetInt("KillTheBoss_Fight_0", 3);          // daily: three fights won
@@ -401,7 +401,7 @@ public class Mastery_Achievement_Tests : Game_Test
     }
 
     [Fact]
-    public void J20_Potions_diamonds_and_the_last_trophy()
+    public void Potions_diamonds_and_the_last_trophy()
     {
         Profile_Panel.Init_Game();
         PlayerPrefs.SetInt("KillTheBoss_Living_1", 1);
@@ -430,7 +430,7 @@ public class Mastery_Achievement_Tests : Game_Test
     }
 
     [Fact]
-    public void J20_Daily_missions_reset_when_the_date_changes()
+    public void Daily_missions_reset_when_the_date_changes()
     {
         Profile_Panel.Init_Game();
         int today = DateTime.Now.Month * 100 + DateTime.Now.Day;
@@ -456,7 +456,7 @@ public class Mastery_Achievement_Tests : Game_Test
     }
 
     [Fact]
-    public void J20_Gauge_empties_while_the_reward_is_received()
+    public void Gauge_empties_while_the_reward_is_received()
     {
         Profile_Panel.Init_Game();
         PlayerPrefs.SetInt("KillTheBoss_Living_0", 1);

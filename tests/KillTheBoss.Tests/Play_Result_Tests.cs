@@ -1,4 +1,4 @@
-// Play scene, jobs J38-J41: potion and skills, revive and pause, result and rewards, tutorial and talk bubbles.
+// Play scene: potion and skills, revive and pause, result and rewards, tutorial and talk bubbles.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -50,7 +50,7 @@ public class Play_Result_Tests : Game_Test
     static string Said(GameObject talk) { return talk.transform.FindChild("TalkText").GetComponent<Text>().text; }
 
     [Fact]
-    public void J38_Potion_and_skills()
+    public void Potion_and_skills()
     {
         var s = new Play_Scene(3);
         PlayerPrefs.SetInt("KillTheBoss_Armor_Fitness", 1000);
@@ -103,7 +103,7 @@ public class Play_Result_Tests : Game_Test
     }
 
     [Fact]
-    public void J39_Revive_pause_resume_and_quit()
+    public void Revive_pause_resume_and_quit()
     {
         var s = new Play_Scene(3);
         Intro_Script.Static_Speed_Float = 1.25f;
@@ -195,7 +195,7 @@ public class Play_Result_Tests : Game_Test
     }
 
     [Fact]
-    public void J40_Victory_result_and_reward_card()
+    public void Victory_result_and_reward_card()
     {
         var s = Begin(new Play_Scene(3, "Easy"));
         PlayManager pm = s.PlayManager;
@@ -233,7 +233,7 @@ public class Play_Result_Tests : Game_Test
     }
 
     [Fact]
-    public void J41_Tutorial_stage_and_talk_bubbles()
+    public void Tutorial_stage_and_talk_bubbles()
     {
         // Stage 0: SceneSupport_Auto starts the tutorial; the tile triggers move the player's path on as it walks right
         var s = Begin(new Play_Scene(0));

@@ -1,4 +1,4 @@
-// The store scene "KillTheBoss_ItemStore": J29-J33 through Shop_Manager, Shop_Slot, Item, Item_Create,
+// The store scene "KillTheBoss_ItemStore", through Shop_Manager, Shop_Slot, Item, Item_Create,
 // Profile_Panel and Player_Equipment_Change, with the scene objects, the card prefab and the item prefabs
 // built here as the Unity scene and the Resources folder would hold them.
 using System;
@@ -126,7 +126,7 @@ public class Shop_Tests : Game_Test
     const string Three_Cards = "0-No_3-Sword-Rare-2;1-No_2-Materials-Common-3;2-No_1-Etc-Etc-4;";
 
     [Fact]
-    public void J29_Eight_cards_and_the_30_minute_reset()
+    public void Eight_cards_and_the_30_minute_reset()
     {
         Profile_Panel.Init_Game();
         PlayerPrefs.SetInt("ResetItem_Time", Now_Stamp() - 1);
@@ -162,7 +162,7 @@ public class Shop_Tests : Game_Test
     }
 
     [Fact]
-    public void J30_Buy_a_card()
+    public void Buy_a_card()
     {
         Seed(1000, 0, Three_Cards);
         Store();
@@ -194,7 +194,7 @@ public class Shop_Tests : Game_Test
     static Sprite Shop_Slot_Back() { return Resources.Load<Sprite>("Card_Back"); }
 
     [Fact]
-    public void J30_A_card_is_refused_without_a_free_slot_or_the_gold()
+    public void A_card_is_refused_without_a_free_slot_or_the_gold()
     {
         Seed(725, 0, Three_Cards);
         PlayerPrefs.SetInt("emptySlots_Sword", 0);
@@ -214,7 +214,7 @@ public class Shop_Tests : Game_Test
     }
 
     [Fact]
-    public void J30_Materials_stack_on_the_same_material_and_a_potion_card_is_free()
+    public void Materials_stack_on_the_same_material_and_a_potion_card_is_free()
     {
         Seed(288, 0, Three_Cards);
         PlayerPrefs.SetString("content_Materials", "0-No_5-Materials-Common-1;1-No_2-Materials-Common-5;");
@@ -235,7 +235,7 @@ public class Shop_Tests : Game_Test
     }
 
     [Fact]
-    public void J30_A_bought_item_takes_the_first_free_slot_of_its_bag()
+    public void A_bought_item_takes_the_first_free_slot_of_its_bag()
     {
         Seed(1000, 0, Three_Cards);
         PlayerPrefs.SetString("content_Sword", "0-No_1-Sword-Common-0;2-No_4-Sword-Common-1;");
@@ -251,7 +251,7 @@ public class Shop_Tests : Game_Test
     Shop_Slot Pack(int i) { return Shop.PackSlots_Base[i].GetComponent<Shop_Slot>(); }
 
     [Fact]
-    public void J31_Card_packs()
+    public void Card_packs()
     {
         Seed(5000, 65, Three_Cards);
         Store();
@@ -289,7 +289,7 @@ public class Shop_Tests : Game_Test
     }
 
     [Fact]
-    public void J31_A_pack_is_refused_without_the_money_or_a_free_gear_slot()
+    public void A_pack_is_refused_without_the_money_or_a_free_gear_slot()
     {
         Seed(4749, 64, Three_Cards);
         Store();
@@ -315,7 +315,7 @@ public class Shop_Tests : Game_Test
     }
 
     [Fact]
-    public void J32_Paid_reset()
+    public void Paid_reset()
     {
         Seed(0, 9, Three_Cards);
         Store();
@@ -341,7 +341,7 @@ public class Shop_Tests : Game_Test
     }
 
     [Fact]
-    public void J29_A_higher_level_deals_later_gear_and_more_of_a_material()
+    public void A_higher_level_deals_later_gear_and_more_of_a_material()
     {
         Seed(0, 20, "");
         PlayerPrefs.SetInt("KillTheBoss_Player_Level", 33);
@@ -359,7 +359,7 @@ public class Shop_Tests : Game_Test
     }
 
     [Fact]
-    public void J33_Store_scene_shows_the_gear()
+    public void Store_scene_shows_the_gear()
     {
         Profile_Panel.Init_Game();
         foreach (string gear in new[] { "Sword", "Shield", "Armor" }) PlayerPrefs.SetString("KillTheBoss_" + gear + "_ItemName", "No_5");
