@@ -45,8 +45,8 @@ public class Profile_Panel : MonoBehaviour
     public Sprite[] Profile_Circle_Sprite;
 
     //Command Flag
-    private DateTime Falg_unbiasedTimer;
-    private int Flag_CoolTime_15;
+    private DateTime Flag_unbiasedTimer;
+    private int Flag_CoolTime_20;
     private int KTCTime_MM_Post;
     private int KTCTime_SS_Post;
 
@@ -83,7 +83,7 @@ public class Profile_Panel : MonoBehaviour
     {
         AudioSound = GetComponent<AudioSource>();
 
-        Falg_unbiasedTimer = UnbiasedTime.Instance.Now();        
+        Flag_unbiasedTimer = UnbiasedTime.Instance.Now();        
 
         Profile_Stat_Post();
         Entire_Value_Post();
@@ -715,10 +715,10 @@ public class Profile_Panel : MonoBehaviour
         if (PlayerPrefs.GetInt("KillTheBoss_Activity_Max") > PlayerPrefs.GetInt("KillTheBoss_Activity"))
         {            
             int savedTime = PlayerPrefs.GetInt("Time_Spend_Flag");
-            int Temp_dd = int.Parse(Falg_unbiasedTimer.ToString("dd"));
-            int Temp_HH = int.Parse(Falg_unbiasedTimer.ToString("HH"));
-            int Temp_mm = int.Parse(Falg_unbiasedTimer.ToString("mm"));
-            int Temp_ss = int.Parse(Falg_unbiasedTimer.ToString("ss"));
+            int Temp_dd = int.Parse(Flag_unbiasedTimer.ToString("dd"));
+            int Temp_HH = int.Parse(Flag_unbiasedTimer.ToString("HH"));
+            int Temp_mm = int.Parse(Flag_unbiasedTimer.ToString("mm"));
+            int Temp_ss = int.Parse(Flag_unbiasedTimer.ToString("ss"));
 
             int TotalTime = ((Temp_dd* 24 * 60 * 60)+(Temp_HH* 60 * 60)+(Temp_mm* 60)+Temp_ss) - savedTime;
 
@@ -727,11 +727,11 @@ public class Profile_Panel : MonoBehaviour
 
             if (_temp > 0)  {
                 PlayerPrefs.SetInt("KillTheBoss_Activity", PlayerPrefs.GetInt("KillTheBoss_Activity") + _temp);
-                PlayerPrefs.SetInt("Time_Spend_Flag", ((int.Parse(Falg_unbiasedTimer.ToString("dd")) * 24 * 60 * 60) + (int.Parse(Falg_unbiasedTimer.ToString("HH")) * 60 * 60) + (int.Parse(Falg_unbiasedTimer.ToString("mm")) * 60) + int.Parse(Falg_unbiasedTimer.ToString("ss")) - __temp));
+                PlayerPrefs.SetInt("Time_Spend_Flag", ((int.Parse(Flag_unbiasedTimer.ToString("dd")) * 24 * 60 * 60) + (int.Parse(Flag_unbiasedTimer.ToString("HH")) * 60 * 60) + (int.Parse(Flag_unbiasedTimer.ToString("mm")) * 60) + int.Parse(Flag_unbiasedTimer.ToString("ss")) - __temp));
             }
             if (_temp < 0) {
                 PlayerPrefs.SetInt("KillTheBoss_Activity", PlayerPrefs.GetInt("KillTheBoss_Activity_Max"));
-                PlayerPrefs.SetInt("Time_Spend_Flag", ((int.Parse(Falg_unbiasedTimer.ToString("dd")) * 24 * 60 * 60) + (int.Parse(Falg_unbiasedTimer.ToString("HH")) * 60 * 60) + (int.Parse(Falg_unbiasedTimer.ToString("mm")) * 60) + int.Parse(Falg_unbiasedTimer.ToString("ss"))));
+                PlayerPrefs.SetInt("Time_Spend_Flag", ((int.Parse(Flag_unbiasedTimer.ToString("dd")) * 24 * 60 * 60) + (int.Parse(Flag_unbiasedTimer.ToString("HH")) * 60 * 60) + (int.Parse(Flag_unbiasedTimer.ToString("mm")) * 60) + int.Parse(Flag_unbiasedTimer.ToString("ss"))));
             }
             if (PlayerPrefs.GetInt("KillTheBoss_Activity") > PlayerPrefs.GetInt("KillTheBoss_Activity_Max")) {
                 PlayerPrefs.SetInt("KillTheBoss_Activity", PlayerPrefs.GetInt("KillTheBoss_Activity_Max"));
@@ -754,16 +754,16 @@ public class Profile_Panel : MonoBehaviour
     void FlagTime_Keyin()
     {
         int savedTime = PlayerPrefs.GetInt("Time_Spend_Flag");
-        int Temp_dd = int.Parse(Falg_unbiasedTimer.ToString("dd"));
-        int Temp_HH = int.Parse(Falg_unbiasedTimer.ToString("HH"));
-        int Temp_mm = int.Parse(Falg_unbiasedTimer.ToString("mm"));
-        int Temp_ss = int.Parse(Falg_unbiasedTimer.ToString("ss"));
+        int Temp_dd = int.Parse(Flag_unbiasedTimer.ToString("dd"));
+        int Temp_HH = int.Parse(Flag_unbiasedTimer.ToString("HH"));
+        int Temp_mm = int.Parse(Flag_unbiasedTimer.ToString("mm"));
+        int Temp_ss = int.Parse(Flag_unbiasedTimer.ToString("ss"));
 
         int TotalTime = ((Temp_dd * 24 * 60 * 60) + (Temp_HH * 60 * 60) + (Temp_mm * 60) + Temp_ss) - savedTime;
 
         int __temp = TotalTime % 1200;
 
-        Flag_CoolTime_15 = 1200 - __temp;
+        Flag_CoolTime_20 = 1200 - __temp;
 
         //Post
         InvokeRepeating("FlagTime_OnLine", 0, 1f);
@@ -771,17 +771,17 @@ public class Profile_Panel : MonoBehaviour
         
     void FlagTime_OnLine()
     {
-        KTCTime_MM_Post = Flag_CoolTime_15 / 60;
-        KTCTime_SS_Post = Flag_CoolTime_15 % 60;
-        Flag_CoolTime_15 = Flag_CoolTime_15 - 1;
+        KTCTime_MM_Post = Flag_CoolTime_20 / 60;
+        KTCTime_SS_Post = Flag_CoolTime_20 % 60;
+        Flag_CoolTime_20 = Flag_CoolTime_20 - 1;
         Activity_Time_Text.text = KTCTime_MM_Post.ToString("00") + ":" + KTCTime_SS_Post.ToString("00");
 
-        if (Flag_CoolTime_15 <= 0)  {
+        if (Flag_CoolTime_20 <= 0)  {
 
             Entire_Activity_Plus(1);
             if (PlayerPrefs.GetInt("KillTheBoss_Activity_Max") > PlayerPrefs.GetInt("KillTheBoss_Activity")) {
-                Falg_unbiasedTimer = UnbiasedTime.Instance.Now();
-                PlayerPrefs.SetInt("Time_Spend_Flag", ((int.Parse(Falg_unbiasedTimer.ToString("dd")) * 24 * 60 * 60) + (int.Parse(Falg_unbiasedTimer.ToString("HH")) * 60 * 60) + (int.Parse(Falg_unbiasedTimer.ToString("mm")) * 60) + int.Parse(Falg_unbiasedTimer.ToString("ss"))));
+                Flag_unbiasedTimer = UnbiasedTime.Instance.Now();
+                PlayerPrefs.SetInt("Time_Spend_Flag", ((int.Parse(Flag_unbiasedTimer.ToString("dd")) * 24 * 60 * 60) + (int.Parse(Flag_unbiasedTimer.ToString("HH")) * 60 * 60) + (int.Parse(Flag_unbiasedTimer.ToString("mm")) * 60) + int.Parse(Flag_unbiasedTimer.ToString("ss"))));
                 CancelInvoke("FlagTime_OnLine");
                 FlagTime_Keyin();
             }
