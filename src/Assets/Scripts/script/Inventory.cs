@@ -1021,7 +1021,7 @@ public class Inventory : MonoBehaviour
         }
 
         // Gold
-        int Gold_Current_Dia = ProfilePanel.Entire_Gold_Return();
+        int Current_Gold = ProfilePanel.Entire_Gold_Return();
         Inven_Slot InvenSlot_Prim = allSlots_Primary[0].GetComponent<Inven_Slot>();
         int InvenSlot_Cost = 0;
         if (InvenSlot_Prim.Slot_Type == "Reinforce")
@@ -1041,7 +1041,7 @@ public class Inventory : MonoBehaviour
         InvenSlot_Cost = (int)(InvenSlot_Cost * (1f - (Blacksmith * 0.01f)));
 
         // Upgrade__Sound
-        if (Gold_Current_Dia >= InvenSlot_Cost)
+        if (Current_Gold >= InvenSlot_Cost)
         {
             if (Temp_String == "Plus") { ProfilePanel.Entire_Dia_Minus(Temp_Plus_Dia * 5); }
 
@@ -1314,7 +1314,7 @@ public class Inventory : MonoBehaviour
             }
         }
         // No Gold
-        else if (Gold_Current_Dia < InvenSlot_Cost)
+        else if (Current_Gold < InvenSlot_Cost)
         {
             Popup_Obj.SetActive(true);
             Notice_Popup.SetActive(true);
