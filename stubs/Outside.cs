@@ -1,6 +1,6 @@
 // Stand-ins for the outside libraries the game uses: JsonFx.Json (handed on to System.Text.Json: objects
 // as Dictionary<string, object>, arrays as typed arrays, whole numbers as int), UnbiasedTime (the
-// machine's clock) and UniPasteBoard (keeps the text as the device clipboard).
+// machine's clock, or the moment a test sets) and UniPasteBoard (keeps the text as the device clipboard).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -47,7 +47,9 @@ namespace JsonFx.Json
 public class UnbiasedTime
 {
     public static UnbiasedTime Instance { get; } = new UnbiasedTime();
-    public DateTime Now() { return DateTime.Now; }
+    /// <summary>The device's clock when a test sets it to a given moment; else this machine's.</summary>
+    public static DateTime? Device_Clock;
+    public DateTime Now() { return Device_Clock ?? DateTime.Now; }
 }
 
 public static class UniPasteBoard

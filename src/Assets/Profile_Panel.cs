@@ -165,10 +165,10 @@ public class Profile_Panel : MonoBehaviour
             PlayerPrefs.SetInt("KillTheBoss_Activity_Max", 10);        
             PlayerPrefs.SetInt("KillTheBoss_Activity", 10);
             PlayerPrefs.SetInt("KillTheBoss_Activity_Cash", 0);
-            PlayerPrefs.SetInt("Daily_OffLine", int.Parse(UnbiasedTime.Instance.Now().ToString("MM")) * 100 + int.Parse(UnbiasedTime.Instance.Now().ToString("dd")));
-            PlayerPrefs.SetInt("ResetItem_Time", int.Parse(UnbiasedTime.Instance.Now().ToString("dd")) * 86400 + int.Parse(UnbiasedTime.Instance.Now().ToString("HH")) * 3600 + int.Parse(UnbiasedTime.Instance.Now().ToString("mm")) * 60 + int.Parse(UnbiasedTime.Instance.Now().ToString("ss")));
-            PlayerPrefs.SetInt("Time_Spend_Flag", int.Parse(UnbiasedTime.Instance.Now().ToString("dd")) * 86400 + int.Parse(UnbiasedTime.Instance.Now().ToString("HH")) * 3600 + int.Parse(UnbiasedTime.Instance.Now().ToString("mm")) * 60 + int.Parse(UnbiasedTime.Instance.Now().ToString("ss")));
-            PlayerPrefs.SetInt("Ad_bufftime", int.Parse(UnbiasedTime.Instance.Now().ToString("dd")) * 86400 + int.Parse(UnbiasedTime.Instance.Now().ToString("HH")) * 3600 + int.Parse(UnbiasedTime.Instance.Now().ToString("mm")) * 60 + int.Parse(UnbiasedTime.Instance.Now().ToString("ss")) - 1800);
+            PlayerPrefs.SetInt("Daily_OffLine", int.Parse(UnbiasedTime.Instance.Now().ToString("MMdd")));
+            PlayerPrefs.SetInt("ResetItem_Time", (int)(UnbiasedTime.Instance.Now() - new DateTime(2000, 1, 1)).TotalSeconds);
+            PlayerPrefs.SetInt("Time_Spend_Flag", (int)(UnbiasedTime.Instance.Now() - new DateTime(2000, 1, 1)).TotalSeconds);
+            PlayerPrefs.SetInt("Ad_bufftime", (int)(UnbiasedTime.Instance.Now() - new DateTime(2000, 1, 1)).TotalSeconds - 1800);
 
             PlayerPrefs.SetInt("KillTheBoss_Potion_Number", 0);
             PlayerPrefs.SetInt("KillTheBoss_ClearStage", 0);
@@ -715,7 +715,7 @@ public class Profile_Panel : MonoBehaviour
         if (PlayerPrefs.GetInt("KillTheBoss_Activity_Max") > PlayerPrefs.GetInt("KillTheBoss_Activity"))
         {            
             int savedTime = PlayerPrefs.GetInt("Time_Spend_Flag");
-            int Temp_dd = int.Parse(Flag_unbiasedTimer.ToString("dd"));
+            int Temp_dd = (Flag_unbiasedTimer - new DateTime(2000, 1, 1)).Days;
             int Temp_HH = int.Parse(Flag_unbiasedTimer.ToString("HH"));
             int Temp_mm = int.Parse(Flag_unbiasedTimer.ToString("mm"));
             int Temp_ss = int.Parse(Flag_unbiasedTimer.ToString("ss"));
@@ -727,11 +727,11 @@ public class Profile_Panel : MonoBehaviour
 
             if (_temp > 0)  {
                 PlayerPrefs.SetInt("KillTheBoss_Activity", PlayerPrefs.GetInt("KillTheBoss_Activity") + _temp);
-                PlayerPrefs.SetInt("Time_Spend_Flag", ((int.Parse(Flag_unbiasedTimer.ToString("dd")) * 24 * 60 * 60) + (int.Parse(Flag_unbiasedTimer.ToString("HH")) * 60 * 60) + (int.Parse(Flag_unbiasedTimer.ToString("mm")) * 60) + int.Parse(Flag_unbiasedTimer.ToString("ss")) - __temp));
+                PlayerPrefs.SetInt("Time_Spend_Flag", (((Flag_unbiasedTimer - new DateTime(2000, 1, 1)).Days * 24 * 60 * 60) + (int.Parse(Flag_unbiasedTimer.ToString("HH")) * 60 * 60) + (int.Parse(Flag_unbiasedTimer.ToString("mm")) * 60) + int.Parse(Flag_unbiasedTimer.ToString("ss")) - __temp));
             }
             if (_temp < 0) {
                 PlayerPrefs.SetInt("KillTheBoss_Activity", PlayerPrefs.GetInt("KillTheBoss_Activity_Max"));
-                PlayerPrefs.SetInt("Time_Spend_Flag", ((int.Parse(Flag_unbiasedTimer.ToString("dd")) * 24 * 60 * 60) + (int.Parse(Flag_unbiasedTimer.ToString("HH")) * 60 * 60) + (int.Parse(Flag_unbiasedTimer.ToString("mm")) * 60) + int.Parse(Flag_unbiasedTimer.ToString("ss"))));
+                PlayerPrefs.SetInt("Time_Spend_Flag", (((Flag_unbiasedTimer - new DateTime(2000, 1, 1)).Days * 24 * 60 * 60) + (int.Parse(Flag_unbiasedTimer.ToString("HH")) * 60 * 60) + (int.Parse(Flag_unbiasedTimer.ToString("mm")) * 60) + int.Parse(Flag_unbiasedTimer.ToString("ss"))));
             }
             if (PlayerPrefs.GetInt("KillTheBoss_Activity") > PlayerPrefs.GetInt("KillTheBoss_Activity_Max")) {
                 PlayerPrefs.SetInt("KillTheBoss_Activity", PlayerPrefs.GetInt("KillTheBoss_Activity_Max"));
@@ -754,7 +754,7 @@ public class Profile_Panel : MonoBehaviour
     void FlagTime_Keyin()
     {
         int savedTime = PlayerPrefs.GetInt("Time_Spend_Flag");
-        int Temp_dd = int.Parse(Flag_unbiasedTimer.ToString("dd"));
+        int Temp_dd = (Flag_unbiasedTimer - new DateTime(2000, 1, 1)).Days;
         int Temp_HH = int.Parse(Flag_unbiasedTimer.ToString("HH"));
         int Temp_mm = int.Parse(Flag_unbiasedTimer.ToString("mm"));
         int Temp_ss = int.Parse(Flag_unbiasedTimer.ToString("ss"));
@@ -781,7 +781,7 @@ public class Profile_Panel : MonoBehaviour
             Entire_Activity_Plus(1);
             if (PlayerPrefs.GetInt("KillTheBoss_Activity_Max") > PlayerPrefs.GetInt("KillTheBoss_Activity")) {
                 Flag_unbiasedTimer = UnbiasedTime.Instance.Now();
-                PlayerPrefs.SetInt("Time_Spend_Flag", ((int.Parse(Flag_unbiasedTimer.ToString("dd")) * 24 * 60 * 60) + (int.Parse(Flag_unbiasedTimer.ToString("HH")) * 60 * 60) + (int.Parse(Flag_unbiasedTimer.ToString("mm")) * 60) + int.Parse(Flag_unbiasedTimer.ToString("ss"))));
+                PlayerPrefs.SetInt("Time_Spend_Flag", (((Flag_unbiasedTimer - new DateTime(2000, 1, 1)).Days * 24 * 60 * 60) + (int.Parse(Flag_unbiasedTimer.ToString("HH")) * 60 * 60) + (int.Parse(Flag_unbiasedTimer.ToString("mm")) * 60) + int.Parse(Flag_unbiasedTimer.ToString("ss"))));
                 CancelInvoke("FlagTime_OnLine");
                 FlagTime_Keyin();
             }

@@ -408,7 +408,7 @@ public class Shop_Manager : MonoBehaviour {
 			Profile_Manager.Entire_Dia_Minus(Temp_Cost);
 			Shop_unbiasedTimer = UnbiasedTime.Instance.Now();
 
-			PlayerPrefs.SetInt("ResetItem_Time", (int.Parse(Shop_unbiasedTimer.ToString("dd")) * 86400)
+			PlayerPrefs.SetInt("ResetItem_Time", ((Shop_unbiasedTimer - new System.DateTime(2000, 1, 1)).Days * 86400)
 													  + (int.Parse(Shop_unbiasedTimer.ToString("HH")) * 3600)
 													  + (int.Parse(Shop_unbiasedTimer.ToString("mm")) * 60)
 													  + (int.Parse(Shop_unbiasedTimer.ToString("ss"))));
@@ -1123,7 +1123,7 @@ public class Shop_Manager : MonoBehaviour {
 		int Sys_Time_Min = int.Parse(Shop_unbiasedTimer.ToString("mm"));
 		int Sys_Time_Sec = int.Parse(Shop_unbiasedTimer.ToString("ss"));
 
-		int Sys_Time_Day = int.Parse(Shop_unbiasedTimer.ToString("dd"));
+		int Sys_Time_Day = (Shop_unbiasedTimer - new System.DateTime(2000, 1, 1)).Days;
         int Sys_Time_Hour = int.Parse(Shop_unbiasedTimer.ToString("HH"));
 
         int Sys_Time = (Sys_Time_Day * 24 * 60 * 60) + (Sys_Time_Hour * 60 * 60) + (Sys_Time_Min * 60) + Sys_Time_Sec;
@@ -1135,7 +1135,7 @@ public class Shop_Manager : MonoBehaviour {
 			int temp_cal_60 = temp_sec_90 / 60;
 			int temp_cal_60_60 = temp_sec_90 % 60;
 
-			PlayerPrefs.SetInt("ResetItem_Time", (int.Parse(Shop_unbiasedTimer.ToString("dd")) * 86400)
+			PlayerPrefs.SetInt("ResetItem_Time", ((Shop_unbiasedTimer - new System.DateTime(2000, 1, 1)).Days * 86400)
 												   + (int.Parse(Shop_unbiasedTimer.ToString("HH")) * 3600)
 												   + (int.Parse(Shop_unbiasedTimer.ToString("mm")) * 60)
 												   + (int.Parse(Shop_unbiasedTimer.ToString("ss")))
@@ -1146,7 +1146,7 @@ public class Shop_Manager : MonoBehaviour {
 
 		//시스템 시간이 서버 시간보다 지금시간이 훨씬 작을때
 		if (Sys_Dis_Server_Time <= 0) {
-            PlayerPrefs.SetInt("ResetItem_Time", (int.Parse(Shop_unbiasedTimer.ToString("dd")) * 86400)
+            PlayerPrefs.SetInt("ResetItem_Time", ((Shop_unbiasedTimer - new System.DateTime(2000, 1, 1)).Days * 86400)
                                                    + (int.Parse(Shop_unbiasedTimer.ToString("HH")) * 3600)
                                                    + (int.Parse(Shop_unbiasedTimer.ToString("mm")) * 60)
                                                    + (int.Parse(Shop_unbiasedTimer.ToString("ss"))));
@@ -1164,7 +1164,7 @@ public class Shop_Manager : MonoBehaviour {
         int Sys_Time_Min = int.Parse(Shop_unbiasedTimer.ToString("mm"));
         int Sys_Time_Sec = int.Parse(Shop_unbiasedTimer.ToString("ss"));
 
-        int Sys_Time_Day = int.Parse(Shop_unbiasedTimer.ToString("dd"));
+        int Sys_Time_Day = (Shop_unbiasedTimer - new System.DateTime(2000, 1, 1)).Days;
         int Sys_Time_Hour = int.Parse(Shop_unbiasedTimer.ToString("HH"));
 
         int Sys_Time = (Sys_Time_Day * 24 * 60 * 60) + (Sys_Time_Hour * 60 * 60) + (Sys_Time_Min * 60) + Sys_Time_Sec;
@@ -1187,7 +1187,7 @@ public class Shop_Manager : MonoBehaviour {
 
 		if (Item_CoolTime_30 <= 0) { // Item_CoolTime_30이 0 이하가 된 순간
 			Shop_unbiasedTimer = UnbiasedTime.Instance.Now();
-			PlayerPrefs.SetInt("ResetItem_Time", (int.Parse(Shop_unbiasedTimer.ToString("dd")) * 86400)
+			PlayerPrefs.SetInt("ResetItem_Time", ((Shop_unbiasedTimer - new System.DateTime(2000, 1, 1)).Days * 86400)
 												   + (int.Parse(Shop_unbiasedTimer.ToString("HH")) * 3600)
 												   + (int.Parse(Shop_unbiasedTimer.ToString("mm")) * 60)
 												   + (int.Parse(Shop_unbiasedTimer.ToString("ss"))));

@@ -12,6 +12,7 @@ public abstract class Game_Test
     {
         Host.Reset();
         PlayerPrefs.DeleteAll();
+        UnbiasedTime.Device_Clock = null;
         UnityEngine.Random.InitState(7);
         if (!booted)
         {
@@ -34,6 +35,12 @@ public abstract class Game_Test
         boot.AddComponent<Json_ItemValue_Script>();
         boot.SetActive(true);
         return boot;
+    }
+
+    /// <summary>The clock as the game keeps its timers: seconds since 1 January 2000.</summary>
+    protected static int Now_Secs()
+    {
+        return (int)(UnbiasedTime.Instance.Now() - new DateTime(2000, 1, 1)).TotalSeconds;
     }
 
     /// <summary>An inactive scene object with the given components (set its fields, then SetActive(true)).</summary>

@@ -131,11 +131,10 @@ public class Inventory_Tests : Game_Test
     void Recipe(string type) { inv.allSlots_Highrank.Find(s => s.GetComponent<Inven_Slot>().Slot_Type == type).GetComponent<Button>().onClick.Invoke(); }
     static string Value(System.Collections.Generic.List<GameObject> row) { return Slot(row, 0).Slot_Value; }
 
-    // A smelting under way as the game saves it: the end time in seconds of the month (day * 86400 + ...).
+    // A smelting under way as the game saves it: the end time in seconds (Now_Secs).
     static void Smelting(string type, int end_in, string name, string grade, string value, int percent, int refund)
     {
-        DateTime now = DateTime.Now;
-        PlayerPrefs.SetInt("SmeltTime_" + type, now.Day * 86400 + now.Hour * 3600 + now.Minute * 60 + now.Second + end_in);
+        PlayerPrefs.SetInt("SmeltTime_" + type, Now_Secs() + end_in);
         PlayerPrefs.SetFloat("SmeltTotalTime_" + type, Math.Max(end_in, 1));
         PlayerPrefs.SetInt("Smelt_" + type + "_Slot", 0);
         PlayerPrefs.SetString("Smelt_" + type + "_Name", name);
@@ -356,6 +355,27 @@ public class Inventory_Tests : Game_Test
         inv.Smelt_Result_Off();
         Assert.False(inv.Smelt_Result_Popup.activeSelf);
         Assert.Equal(93, PlayerPrefs.GetInt("KillTheBoss_Gold"));
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
+    public void A_smelt_started_at_a_month_end_ends_on_time_in_the_next_month()
+    {
+        UnbiasedTime.Device_Clock = new DateTime(2026, 1, 31, 23, 59, 59);
+        Open(() =>
+        {
+            Bag("Materials", "0-No_1-Materials-Common-3;1-No_2-Materials-Common-1;", 30);
+            Purse(100, 10);
+        });
+        Recipe("Reinforce");
+        inv.Smelting_Check_Popup(); Yes();
+        Assert.Equal(2f, PlayerPrefs.GetFloat("SmeltTotalTime_Sword"));
+
+        Host.Reset();
+        UnbiasedTime.Device_Clock = new DateTime(2026, 2, 1, 0, 0, 0);
+        Open(); // a second on: it ends at once
+        Assert.Equal(0, PlayerPrefs.GetInt("SmeltTime_Sword"));
+        Assert.Equal("0-No_1-Sword-Common-1;", PlayerPrefs.GetString("content_Sword"));
         Assert.Empty(Host.Errors);
     }
 

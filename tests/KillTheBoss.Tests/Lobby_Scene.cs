@@ -174,11 +174,4 @@ public abstract class Lobby_Scene : Game_Test
         GameObject go = Part(name, parent, prefab);
         return t == typeof(GameObject) ? go : t == typeof(Image) ? go.GetComponent<Image>() : (object)go.AddComponent(t);
     }
-
-    /// <summary>The clock as the lobby counts it: seconds since the start of the month.</summary>
-    protected static int Now_Secs()
-    {
-        DateTime now = UnbiasedTime.Instance.Now();
-        return now.Day * 86400 + now.Hour * 3600 + now.Minute * 60 + now.Second;
-    }
 }

@@ -407,6 +407,25 @@ public class Lobby_Tests : Lobby_Scene
     }
 
     [Fact]
+    public void A_flag_spent_at_a_month_end_comes_back_twenty_minutes_on()
+    {
+        UnbiasedTime.Device_Clock = new DateTime(2026, 1, 31, 23, 50, 0);
+        Lobby();
+        Host.Send(Door.gameObject, "Door_Open_AniEdit");
+        Stages[1].GetComponent<Button>().onClick.Invoke();
+        Detail.Move_Play_Stage();
+        Assert.Equal(9, PlayerPrefs.GetInt("KillTheBoss_Activity"));
+
+        Host.Reset();
+        UnbiasedTime.Device_Clock = new DateTime(2026, 2, 1, 0, 5, 0);
+        Lobby();
+        Host.Frame();
+        Assert.Equal(9, PlayerPrefs.GetInt("KillTheBoss_Activity"));
+        Assert.Equal("05:00", Profile.Activity_Time_Text.text);
+        Assert.Empty(Host.Errors);
+    }
+
+    [Fact]
     public void A_failed_ad_grants_nothing_and_starting_a_fight_ends_the_ad_buff()
     {
         Lobby();

@@ -91,13 +91,6 @@ public class Shop_Tests : Game_Test
         return Shop;
     }
 
-    /// <summary>The time stamp the game keeps for the shop reset (day of month, hour, minute, second, in seconds).</summary>
-    static int Now_Stamp()
-    {
-        DateTime now = DateTime.Now;
-        return now.Day * 86400 + now.Hour * 3600 + now.Minute * 60 + now.Second;
-    }
-
     static void Seed(int gold, int dia, string shop)
     {
         Profile_Panel.Init_Game();
@@ -106,7 +99,7 @@ public class Shop_Tests : Game_Test
         PlayerPrefs.SetInt("KillTheBoss_Dia", dia);
         PlayerPrefs.SetInt("KillTheBoss_GAIN_CumulativeDIA", dia);
         PlayerPrefs.SetString("content_Shop", shop);
-        PlayerPrefs.SetInt("ResetItem_Time", Now_Stamp() - 1); // dealt a moment ago (at 0 s the shop deals anew)
+        PlayerPrefs.SetInt("ResetItem_Time", Now_Secs() - 1); // dealt a moment ago (at 0 s the shop deals anew)
     }
 
     Shop_Slot Card(int i) { return Shop.allSlots_Base[i].GetComponent<Shop_Slot>(); }
@@ -129,7 +122,7 @@ public class Shop_Tests : Game_Test
     public void Eight_cards_and_the_30_minute_reset()
     {
         Profile_Panel.Init_Game();
-        PlayerPrefs.SetInt("ResetItem_Time", Now_Stamp() - 1);
+        PlayerPrefs.SetInt("ResetItem_Time", Now_Secs() - 1);
         Store();
         Assert.Equal(8, Shop.allSlots_Base.Count);
         Assert.Equal(string.Concat(Enumerable.Range(0, 8).Select(i => Record(i, Card(i)))), PlayerPrefs.GetString("content_Shop"));
@@ -144,15 +137,15 @@ public class Shop_Tests : Game_Test
         Assert.Equal(dealt.Split(';')[5] + ";", Record(5, Card(5)));
 
         Host.Reset();
-        PlayerPrefs.SetInt("ResetItem_Time", Now_Stamp() - 31 * 60);
+        PlayerPrefs.SetInt("ResetItem_Time", Now_Secs() - 31 * 60);
         Store();
         string after_30 = PlayerPrefs.GetString("content_Shop");
         Assert.NotEqual(dealt, after_30);
         Assert.Equal(8, after_30.Split(';').Length - 1);
-        Assert.InRange(Now_Stamp() - PlayerPrefs.GetInt("ResetItem_Time"), 59, 62);
+        Assert.InRange(Now_Secs() - PlayerPrefs.GetInt("ResetItem_Time"), 59, 62);
 
         Host.Reset();
-        PlayerPrefs.SetInt("ResetItem_Time", Now_Stamp() - 1797);
+        PlayerPrefs.SetInt("ResetItem_Time", Now_Secs() - 1797);
         Store();
         Assert.Equal(after_30, PlayerPrefs.GetString("content_Shop"));
         Host.Run(4f);

@@ -114,7 +114,7 @@ public class Main_StageDetail_Manager : MonoBehaviour {
 
 			//맥스에 도달했을때만, 시각 시간을 기록!
 			if(PlayerPrefs.GetInt("KillTheBoss_Activity_Max") == PlayerPrefs.GetInt("KillTheBoss_Activity")){
-				PlayerPrefs.SetInt("Time_Spend_Flag",(int.Parse(UnbiasedTime.Instance.Now().ToString("dd"))*24*60*60) + (int.Parse(UnbiasedTime.Instance.Now().ToString("HH"))*60*60) + (int.Parse(UnbiasedTime.Instance.Now().ToString("mm"))*60) + int.Parse(UnbiasedTime.Instance.Now().ToString("ss")));
+				PlayerPrefs.SetInt("Time_Spend_Flag",(int)(UnbiasedTime.Instance.Now() - new System.DateTime(2000, 1, 1)).TotalSeconds);
 			}
 			if(PlayerPrefs.GetInt("KillTheBoss_Activity") > 0)
 				this.Profile_Panel.Entire_BaseActivity_Minus();

@@ -52,7 +52,7 @@ public class Main_Semlt_Manager : MonoBehaviour
         if (Temp_SmltTime != 0)
         {
             Smelt_Time_Obj.SetActive(true);
-            int Temp_DD = int.Parse(Smelt_unbiasedTimer.ToString("dd"));
+            int Temp_DD = (Smelt_unbiasedTimer - new DateTime(2000, 1, 1)).Days;
             int Temp_HH = int.Parse(Smelt_unbiasedTimer.ToString("HH"));
             int Temp_MM = int.Parse(Smelt_unbiasedTimer.ToString("mm"));
             int Temp_SS = int.Parse(Smelt_unbiasedTimer.ToString("ss"));

@@ -1328,7 +1328,7 @@ public class Inventory : MonoBehaviour
     // Register About Downing Time
     private void SmeltTime_Keyin(string Temp_Type, int Smelting_Time)
     {
-        int DD_Num = int.Parse(Smelt_unbiasedTimer.ToString("dd"));
+        int DD_Num = (Smelt_unbiasedTimer - new DateTime(2000, 1, 1)).Days;
         int HH_Num = int.Parse(Smelt_unbiasedTimer.ToString("HH"));
         int MM_Num = int.Parse(Smelt_unbiasedTimer.ToString("mm"));
         int SS_Num = int.Parse(Smelt_unbiasedTimer.ToString("ss"));
@@ -1430,7 +1430,7 @@ public class Inventory : MonoBehaviour
             RectTransform ST_IconObject = Smelt_Icon.GetComponent<RectTransform>();
             ST_IconObject.localPosition = MoveItemRect.localPosition + new Vector3(0, -55, 0);
 
-            int DD_Num = int.Parse(Smelt_unbiasedTimer.ToString("dd"));
+            int DD_Num = (Smelt_unbiasedTimer - new DateTime(2000, 1, 1)).Days;
             int HH_Num = int.Parse(Smelt_unbiasedTimer.ToString("HH"));
             int MM_Num = int.Parse(Smelt_unbiasedTimer.ToString("mm"));
             int SS_Num = int.Parse(Smelt_unbiasedTimer.ToString("ss"));

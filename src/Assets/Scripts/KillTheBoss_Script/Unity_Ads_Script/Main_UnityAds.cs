@@ -30,14 +30,14 @@ public class Main_UnityAds : MonoBehaviour
 		{
 			// 시간 경과에 따라 글로벌 쿨타임 돌리기
 			KTCTime_Spend = PlayerPrefs.GetInt("Goblin_bufftime");
-			KTCTime_D_Now = int.Parse(Ad_unbiasedTimer.ToString("dd"));
+			KTCTime_D_Now = (Ad_unbiasedTimer - new System.DateTime(2000, 1, 1)).Days;
 			KTCTime_H_Now = int.Parse(Ad_unbiasedTimer.ToString("HH"));
 			KTCTime_M_Now = int.Parse(Ad_unbiasedTimer.ToString("mm"));
 			KTCTime_S_Now = int.Parse(Ad_unbiasedTimer.ToString("ss"));
 			KTCTime_HM_Diff = (KTCTime_D_Now * 24 * 60 * 60) + (KTCTime_H_Now * 60 * 60) + (KTCTime_M_Now * 60) + KTCTime_S_Now - KTCTime_Spend;
             if (KTCTime_HM_Diff < 0)
             {
-                PlayerPrefs.SetInt("Goblin_bufftime", int.Parse(Ad_unbiasedTimer.ToString("dd")) * 24 * 60 * 60 + int.Parse(Ad_unbiasedTimer.ToString("HH")) * 60 * 60 + int.Parse(Ad_unbiasedTimer.ToString("mm")) * 60 + int.Parse(Ad_unbiasedTimer.ToString("ss")));
+                PlayerPrefs.SetInt("Goblin_bufftime", (Ad_unbiasedTimer - new System.DateTime(2000, 1, 1)).Days * 24 * 60 * 60 + int.Parse(Ad_unbiasedTimer.ToString("HH")) * 60 * 60 + int.Parse(Ad_unbiasedTimer.ToString("mm")) * 60 + int.Parse(Ad_unbiasedTimer.ToString("ss")));
                 BuffAni_Check();
             }
 
@@ -73,7 +73,7 @@ public class Main_UnityAds : MonoBehaviour
 		{
 			// 시간 경과에 따라 글로벌 쿨타임 돌리기
 			KTCTime_Spend = PlayerPrefs.GetInt("Ad_bufftime");
-			KTCTime_D_Now = int.Parse(Ad_unbiasedTimer.ToString("dd"));
+			KTCTime_D_Now = (Ad_unbiasedTimer - new System.DateTime(2000, 1, 1)).Days;
 			KTCTime_H_Now = int.Parse(Ad_unbiasedTimer.ToString("HH"));
 			KTCTime_M_Now = int.Parse(Ad_unbiasedTimer.ToString("mm"));
 			KTCTime_S_Now = int.Parse(Ad_unbiasedTimer.ToString("ss"));
@@ -81,7 +81,7 @@ public class Main_UnityAds : MonoBehaviour
 
             if (KTCTime_HM_Diff < 0)
             {
-                PlayerPrefs.SetInt("Ad_bufftime", int.Parse(Ad_unbiasedTimer.ToString("dd")) * 24 * 60 * 60 + int.Parse(Ad_unbiasedTimer.ToString("HH")) * 60 * 60 + int.Parse(Ad_unbiasedTimer.ToString("mm")) * 60 + int.Parse(Ad_unbiasedTimer.ToString("ss")) - 1800);
+                PlayerPrefs.SetInt("Ad_bufftime", (Ad_unbiasedTimer - new System.DateTime(2000, 1, 1)).Days * 24 * 60 * 60 + int.Parse(Ad_unbiasedTimer.ToString("HH")) * 60 * 60 + int.Parse(Ad_unbiasedTimer.ToString("mm")) * 60 + int.Parse(Ad_unbiasedTimer.ToString("ss")) - 1800);
                 BuffAni_Check();
             }
             // 1800초 쿨타임
@@ -138,7 +138,7 @@ public class Main_UnityAds : MonoBehaviour
 
 				PlayerPrefs.SetInt("KillTheBoss_TotalAds", PlayerPrefs.GetInt("KillTheBoss_TotalAds") + 1);
 
-                PlayerPrefs.SetInt("Ad_bufftime", int.Parse(Ad_unbiasedTimer.ToString("dd")) * 24 * 60 * 60 + int.Parse(Ad_unbiasedTimer.ToString("HH")) * 60 * 60 + int.Parse(Ad_unbiasedTimer.ToString("mm")) * 60 + int.Parse(Ad_unbiasedTimer.ToString("ss")));
+                PlayerPrefs.SetInt("Ad_bufftime", (Ad_unbiasedTimer - new System.DateTime(2000, 1, 1)).Days * 24 * 60 * 60 + int.Parse(Ad_unbiasedTimer.ToString("HH")) * 60 * 60 + int.Parse(Ad_unbiasedTimer.ToString("mm")) * 60 + int.Parse(Ad_unbiasedTimer.ToString("ss")));
                 BuffAni_Check();
 
 				// 데이터 저장 (Profile_Script) 버프 수치가 저장값 적용됨으로 꼭 필요
@@ -155,7 +155,7 @@ public class Main_UnityAds : MonoBehaviour
 
 				PlayerPrefs.SetInt("KillTheBoss_TotalAds", PlayerPrefs.GetInt("KillTheBoss_TotalAds") + 1);
 
-                PlayerPrefs.SetInt("Ad_bufftime", int.Parse(Ad_unbiasedTimer.ToString("dd")) * 24 * 60 * 60 + int.Parse(Ad_unbiasedTimer.ToString("HH")) * 60 * 60 + int.Parse(Ad_unbiasedTimer.ToString("mm")) * 60 + int.Parse(Ad_unbiasedTimer.ToString("ss")));
+                PlayerPrefs.SetInt("Ad_bufftime", (Ad_unbiasedTimer - new System.DateTime(2000, 1, 1)).Days * 24 * 60 * 60 + int.Parse(Ad_unbiasedTimer.ToString("HH")) * 60 * 60 + int.Parse(Ad_unbiasedTimer.ToString("mm")) * 60 + int.Parse(Ad_unbiasedTimer.ToString("ss")));
                 BuffAni_Check();
 
 				// 데이터 저장 (Profile_Script) 버프 수치가 저장값 적용됨으로 꼭 필요
@@ -177,7 +177,7 @@ public class Main_UnityAds : MonoBehaviour
 
 
 		AdsTime_One = PlayerPrefs.GetInt("Ad_bufftime");
-		AdsTime_Dday = int.Parse(Ad_unbiasedTimer.ToString("dd"));
+		AdsTime_Dday = (Ad_unbiasedTimer - new System.DateTime(2000, 1, 1)).Days;
 		AdsTime_HH = int.Parse(Ad_unbiasedTimer.ToString("HH"));
 		AdsTime_MM = int.Parse(Ad_unbiasedTimer.ToString("mm"));
 		AdsTime_SS = int.Parse(Ad_unbiasedTimer.ToString("ss"));
@@ -211,7 +211,7 @@ public class Main_UnityAds : MonoBehaviour
 
 
 		GoblinTime_One = PlayerPrefs.GetInt("Goblin_bufftime");
-		GoblinTime_Dday = int.Parse(Ad_unbiasedTimer.ToString("dd"));
+		GoblinTime_Dday = (Ad_unbiasedTimer - new System.DateTime(2000, 1, 1)).Days;
 		GoblinTime_HH = int.Parse(Ad_unbiasedTimer.ToString("HH"));
 		GoblinTime_MM = int.Parse(Ad_unbiasedTimer.ToString("mm"));
 		GoblinTime_SS = int.Parse(Ad_unbiasedTimer.ToString("ss"));
@@ -265,7 +265,7 @@ public class Main_UnityAds : MonoBehaviour
             PlayerPrefs.SetString("KillTheBoss_UnityAds", "Goblin_buff");
             Ad_unbiasedTimer = UnbiasedTime.Instance.Now();
 
-			PlayerPrefs.SetInt("Goblin_bufftime", int.Parse(Ad_unbiasedTimer.ToString("dd")) * 24 * 60 * 60 + int.Parse(Ad_unbiasedTimer.ToString("HH")) * 60 * 60 + int.Parse(Ad_unbiasedTimer.ToString("mm")) * 60 + int.Parse(Ad_unbiasedTimer.ToString("ss")));
+			PlayerPrefs.SetInt("Goblin_bufftime", (Ad_unbiasedTimer - new System.DateTime(2000, 1, 1)).Days * 24 * 60 * 60 + int.Parse(Ad_unbiasedTimer.ToString("HH")) * 60 * 60 + int.Parse(Ad_unbiasedTimer.ToString("mm")) * 60 + int.Parse(Ad_unbiasedTimer.ToString("ss")));
             BuffAni_Check();
         }
         else if(sumDia < 50)
