@@ -141,6 +141,28 @@ public class Fight_Tests : Game_Test
     }
 
     [Fact]
+    public void Combat_instinct_follows_the_boss_health_alone()
+    {
+        PlayerPrefs.SetInt("Combat Instinct Value", 50);
+        var s = new Play_Scene(10);
+        s.Support.Etc_Prefab_Array[6] = Bridge_Prefab();
+        s.Start();
+        var bridge = Find("Etc_Obj_1").transform.GetChild(0).GetComponent<Enemy_Hpbar_Script>();
+
+        bridge.Health_CurrentVal = 1; // the bridge at half, the boss whole: no bonus
+        Host.Frame();
+        Assert.Equal(0, Enemy_Hpbar_Script.Combat_Instinct_AddDamge);
+        Assert.False(s.Player_Hp.Passive_4_CombatInstinct.activeSelf);
+
+        bridge.Health_CurrentVal = 2; // the boss at half: the bonus, a half of the sword's 10
+        s.Boss_Hp.Health_CurrentVal = 500;
+        Host.Run(0.1f);
+        Assert.Equal(5, Enemy_Hpbar_Script.Combat_Instinct_AddDamge);
+        Assert.True(s.Player_Hp.Passive_4_CombatInstinct.activeSelf);
+        No_Errors();
+    }
+
+    [Fact]
     public void Boss_skills()
     {
         var s = new Play_Scene(1);

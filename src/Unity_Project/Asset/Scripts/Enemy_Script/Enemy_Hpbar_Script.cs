@@ -184,7 +184,7 @@ public class Enemy_Hpbar_Script : MonoBehaviour
 
     void Ene_MaxHp_Damage_Apply()       //적과의 충돌판정 + 스케일 변동(위에 방어력 수식이 포함)
     {
-        Combat_Instinct_Method();
+        if (Enum_Unit == _Unit.Boss) Combat_Instinct_Method();
 
         //--------------------------------------------------------------------------------------------
         if (Health_CurrentVal <= 0)     //체력바가 다 달면, 터지기
